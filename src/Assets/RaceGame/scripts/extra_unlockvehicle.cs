@@ -1,0 +1,112 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class extra_unlockvehicle : MonoBehaviour {
+
+	public float rotateSpeed = 90;
+	public int difficulty = 35;
+	private int maxeztazautot;
+	public float idozito = 60.0f;
+	public bool idozitett = true;
+
+
+	public  void Awake (){
+
+		
+		difficulty = PlayerPrefs.GetInt("raceunlocked");
+		if((difficulty == (15f))) maxeztazautot = 9;
+		if((difficulty == (15f))) maxeztazautot = 8;
+		if((difficulty == (14f))) maxeztazautot = 8;
+		if((difficulty == (13f))) maxeztazautot = 7;
+		if((difficulty == (12f))) maxeztazautot = 7;
+		if((difficulty == (11f))) maxeztazautot = 6;
+		if((difficulty == (10f))) maxeztazautot = 6;
+		if((difficulty == (9f))) maxeztazautot = 5;
+		if((difficulty == (8f))) maxeztazautot = 5;
+		if((difficulty == (7f))) maxeztazautot = 4;
+		if((difficulty == (6f))) maxeztazautot = 4;
+		if((difficulty == (5f))) maxeztazautot = 3;
+		if((difficulty == (4f))) maxeztazautot = 3;
+		if((difficulty == (3f))) maxeztazautot = 2;
+		if((difficulty == (2f))) maxeztazautot = 1;
+		if((difficulty == (1f))) maxeztazautot = 0;
+	}
+
+	public  void Update (){
+
+		
+		transform.Rotate(((float)(0)), (rotateSpeed*Time.deltaTime), ((float)(0)));
+		idozito -= Time.deltaTime;
+		if((idozitett == true))
+		{
+			if(!(1<=idozito))
+			{
+				transform.localScale = (transform.localScale - ((new Vector3(1.1f, 1.1f, 1.1f)*Time.deltaTime)));
+			}
+		}
+		if((idozitett == true))
+		{
+			if(!(0.001f<=idozito))
+			{
+				Object.Destroy(gameObject);
+			}
+		}
+	}
+
+	public  void OnTriggerEnter ( Collider  other  ){
+
+		
+		if(other.gameObject.CompareTag("Player"))
+		{
+			StartCoroutine_Auto(Unlockvehicle());
+		}
+	}
+
+	public   IEnumerator  DisplayAd (){
+
+		
+		yield return new WaitForSeconds(((float)(6)));
+		if(GameObject.Find("AD_Manager"))
+		{
+			GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("ShowAdmob");
+		}
+		if(GameObject.Find("TR_Manager"))
+		{
+			GameObject.Find("TR_Manager").GetComponent("TR_Manager").SendMessage("InterstitialCalled", "UnlockVehicle");
+		}
+	}
+
+	public   IEnumerator  Unlockvehicle (){
+
+		
+		StartCoroutine_Auto(DisplayAd());
+		if((PlayerPrefs.GetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked")) == 1))
+		{
+			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).szoveg.text = "Try Again Later!";
+			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).refreshunlockstart = true;
+			(GameObject.Find("powerupbutton").GetComponent(typeof(powerupbutton))as powerupbutton).refresh = true;
+			yield return new WaitForSeconds(((float)(10)));
+			Object.DestroyObject(gameObject);
+		}
+		if((PlayerPrefs.GetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked")) == 0))
+		{
+			PlayerPrefs.SetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked"), 1);
+			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).szoveg.text = "New Vehicle Unlocked!";
+			PlayerPrefs.SetInt("unlockedvehiclesnumber", (PlayerPrefs.GetInt("unlockedvehiclesnumber")+1));
+			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).refreshunlockstart = true;
+			(GameObject.Find("powerupbutton").GetComponent(typeof(powerupbutton))as powerupbutton).refresh = true;
+			if(GameObject.Find("TR_Manager"))
+			{
+				GameObject.Find("TR_Manager").GetComponent("TR_Manager").SendMessage("TractorUnlocked", (("vehicle"+maxeztazautot)));
+			}
+			yield return new WaitForSeconds(((float)(10)));
+			Object.DestroyObject(gameObject);
+		}
+	}
+
+	public  void Main (){
+
+		
+	}
+}

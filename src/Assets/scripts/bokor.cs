@@ -1,0 +1,18 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class bokor : MonoBehaviour
+{
+ public Transform mit;
+  
+   void OnTriggerEnter(Collider other)
+    {
+    if (other.gameObject.CompareTag("Player") || other.gameObject.CompareTag("ellenfel1") || other.gameObject.CompareTag("ellenfel2") || other.gameObject.CompareTag("ellenfel3") || other.gameObject.CompareTag("ellenfel4") || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") || 
+	other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15") || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18") || other.gameObject.CompareTag("explosion") || other.gameObject.CompareTag("shield") || other.gameObject.CompareTag("hatraltato"))
+     {
+	 Transform kison = (Transform)Instantiate(mit, other.gameObject.transform.position + new Vector3(0, 1, 2), other.gameObject.transform.rotation);
+     kison.parent = other.gameObject.transform;
+	 }    
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class toitoi : MonoBehaviour
+{
+	public Transform szar;
+	public Vector3 feljebb;
+	public bool destroyable;
+	public bool tocsa = true;
+	public Transform eztis;
+	public virtual void  OnCollisionEnter ( Collision other  ){
+		if(other.gameObject.CompareTag("Player") || other.gameObject.CompareTag("ellenfel1") || other.gameObject.CompareTag("ellenfel2") || other.gameObject.CompareTag("ellenfel3")
+		   || other.gameObject.CompareTag("ellenfel4") || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") 
+		   || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") 
+		   || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") 
+		   || other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15")
+		   || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18")
+		   || other.gameObject.CompareTag("explosion") || other.gameObject.CompareTag("shield") || other.gameObject.CompareTag("rocket")){
+			
+			RaycastHit hit;
+			if (Physics.Raycast (transform.position, -transform.up, out hit, 0.5f)){
+				if(tocsa){ 
+					Object.Instantiate(szar, transform.position+feljebb, transform.rotation);
+					if(eztis)Object.Instantiate(eztis, transform.position, transform.rotation);
+					
+				}
+				
+			}
+			if(this.destroyable)Object.Destroy(gameObject);
+		}}
+}

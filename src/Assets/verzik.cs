@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class verzik : MonoBehaviour {
+	
+	public void Start () {
+		
+	}
+	
+	public void Update () {
+		
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class wakeup_storm : MonoBehaviour {
+	public GameObject vihar;
+	
+	public void OnCollisionEnter(Collision collision){
+		if(GameObject.FindWithTag("Player"))vihar.SetActive(true);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class poweruptimeout : MonoBehaviour {
+	void Update () {
+		GameObject.Find("Player").SendMessage("FlashPowerup");
+	}
+}

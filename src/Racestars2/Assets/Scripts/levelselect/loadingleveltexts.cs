@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class loadingleveltexts : MonoBehaviour
+{
+	public string[] szoveg;
+
+	public virtual void Start()
+	{
+		guiText.text = this.szoveg[UnityEngine.Random.Range(0, (int)UnityScript.Lang.Extensions.get_length(szoveg))];
+		Destroy((UnityEngine.Object)this);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class addmeshrendererwithmaterial : MonoBehaviour
+{
+	public Material felulet;
+}

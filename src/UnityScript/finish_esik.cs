@@ -1,0 +1,401 @@
+using System;
+
+[Serializable]
+public class finish_esik : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform thisTransform;
+
+	public UnityEngine.GameObject tocsaak;
+
+	public UnityEngine.Transform hova;
+
+	public UnityEngine.GameObject villam;
+
+	public UnityEngine.GameObject eso;
+
+	public UnityEngine.GameObject esohang;
+
+	public UnityEngine.GameObject dorges;
+
+	public UnityEngine.GameObject korok;
+
+	public int timer;
+
+	public UnityEngine.GameObject tuz1;
+
+	public UnityEngine.GameObject tuz2;
+
+	public UnityEngine.GameObject tuz3;
+
+	public UnityEngine.GameObject tornado;
+
+	public UnityEngine.Transform tornadoposition;
+
+	public int extratime = 60;
+
+	public UnityEngine.GameObject ido;
+
+	public UnityEngine.GameObject idoscore;
+
+	public UnityEngine.GameObject finished;
+
+	public UnityEngine.GameObject eredmenyek;
+
+	public UnityEngine.Vector3 veletlen;
+
+	public UnityEngine.Transform centerforcam;
+
+	public int ellen1kor;
+
+	public int ellen2kor;
+
+	public int ellen3kor;
+
+	public int ellen4kor;
+
+	public int ellen5kor;
+
+	public int ellen6kor;
+
+	public int ellen7kor;
+
+	public int ellen8kor;
+
+	public int ellen9kor;
+
+	public int ellen10kor;
+
+	public int ellen11kor;
+
+	public int playerkor;
+
+	public int Playerpos = 1;
+
+	public int ellen1racetime;
+
+	public int ellen2racetime;
+
+	public int ellen3racetime;
+
+	public int ellen4racetime;
+
+	public int ellen5racetime;
+
+	public int ellen6racetime;
+
+	public int ellen7racetime;
+
+	public int ellen8racetime;
+
+	public int ellen9racetime;
+
+	public int ellen10racetime;
+
+	public int ellen11racetime;
+
+	public int playerracetime;
+
+	public bool raceended;
+
+	public string ujpalya;
+
+	public string nyeremeny;
+
+	public virtual void Start()
+	{
+		korok = UnityEngine.GameObject.FindWithTag("laps");
+		eredmenyek = UnityEngine.GameObject.FindWithTag("eredmenyek");
+		thisTransform = ((UnityEngine.Transform)this.GetComponent(typeof(UnityEngine.Transform)));
+		ido = UnityEngine.GameObject.Find("ido");
+	}
+
+	public virtual void Update()
+	{
+		timer++;
+	}
+
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	{
+		veletlen = new UnityEngine.Vector3(((float)UnityEngine.Random.Range(-5, 5)), ((float)0), ((float)2));
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel1"))
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen1kor++;
+				if (ellen1kor == 3)
+				{
+					ellen1racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel2") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen2kor++;
+				if (ellen2kor == 3)
+				{
+					ellen2racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel3") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen3kor++;
+				if (ellen3kor == 3)
+				{
+					ellen3racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel4") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen4kor++;
+				if (ellen4kor == 3)
+				{
+					ellen4racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel5") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen5kor++;
+				if (ellen5kor == 3)
+				{
+					ellen5racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel6") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen6kor++;
+				if (ellen6kor == 3)
+				{
+					ellen6racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel7") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen7kor++;
+				if (ellen7kor == 3)
+				{
+					ellen7racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel8") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen8kor++;
+				if (ellen8kor == 3)
+				{
+					ellen8racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel9") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen9kor++;
+				if (ellen9kor == 3)
+				{
+					ellen9racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel10") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen10kor++;
+				if (ellen10kor == 3)
+				{
+					ellen10racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel11") && !raceended)
+		{
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			if (!raceended)
+			{
+				ellen11kor++;
+				if (ellen11kor == 3)
+				{
+					ellen11racetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+				}
+			}
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("dummy"))
+		{
+			((dummy)UnityEngine.GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
+		}
+		if (((UnityEngine.Component)other).gameObject.CompareTag("Player") && !raceended)
+		{
+			((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
+			if (timer > 500)
+			{
+				timer = 0;
+				playerkor++;
+				if ((playerkor == 1) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 <= 70))
+				{
+					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
+					((Korido)ido.GetComponent(typeof(Korido))).lap1 = false;
+					((Korido)ido.GetComponent(typeof(Korido))).lap2 = true;
+					villam.SetActive(true);
+					eso.SetActive(true);
+					esohang.SetActive(true);
+					this.dorges.SetActive(true);
+				}
+				if ((playerkor == 2) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2 <= 70))
+				{
+					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
+					((Korido)ido.GetComponent(typeof(Korido))).lap2 = false;
+					((Korido)ido.GetComponent(typeof(Korido))).lap3 = true;
+					tocsaak.SetActive(true);
+					tuz1.SetActive(true);
+					tuz2.SetActive(true);
+					tuz3.SetActive(true);
+					int a = UnityEngine.Random.Range(1,2);
+					if (!(a >= 1.5f))
+					{
+						eso.SetActive(false);
+						UnityEngine.Object.Instantiate(tornado);
+						UnityEngine.Object.Instantiate(tornado, tornadoposition.position, tornadoposition.rotation);
+					}
+				}
+				if ((playerkor == 3) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3 <= 70))
+				{
+					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
+					((Korido)ido.GetComponent(typeof(Korido))).lap3 = false;
+					playerracetime = ((int)((Korido)ido.GetComponent(typeof(Korido))).currentTime);
+					Finished();
+					raceended = true;
+				}
+			}
+		}
+	}
+
+	public virtual void Finished()
+	{
+		idoscore.SetActive(true);
+		((UnityEngine.GUIText)idoscore.GetComponent(typeof(UnityEngine.GUIText))).text = ((UnityEngine.GUIText)ido.GetComponent(typeof(UnityEngine.GUIText))).text;
+		ido.SetActive(false);
+		finished.SetActive(true);
+		UnityEngine.PlayerPrefs.SetInt("playedxtimes", (UnityEngine.PlayerPrefs.GetInt("playedxtimes") + 1));
+		((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
+		((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
+		((UnityEngine.Behaviour)eredmenyek.GetComponent(typeof(savehighscore))).enabled = true;
+		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido1 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1;
+		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
+		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
+		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+		if ((ellen1kor == 3 && ellen1racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen2kor == 3 && ellen2racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen3kor == 3 && ellen3racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen4kor == 3 && ellen4racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen5kor == 3 && ellen5racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen6kor == 3 && ellen6racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen7kor == 3 && ellen7racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen8kor == 3 && ellen8racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen9kor == 3 && ellen9racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen10kor == 3 && ellen10racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		if ((ellen11kor == 3 && ellen11racetime < playerracetime))
+		{
+			Playerpos++;
+		}
+		finished.guiText.text = "Finished on " + Playerpos.ToString() + " place";
+		if (!(Playerpos >= 2.5f))
+		{
+			UnityEngine.PlayerPrefs.SetInt(ujpalya, 1);
+			if (!(Playerpos >= 1.5f))
+			{
+				UnityEngine.PlayerPrefs.SetInt(nyeremeny, 1);
+			}
+		}
+		UnityEngine.Transform a = ((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(UnityEngine.Transform)));
+		UnityEngine.Transform h = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(centerforcam, (this.transform.position + new UnityEngine.Vector3(((float)0), 2f, ((float)0))), UnityEngine.Quaternion.identity));
+		h.parent = a;
+		((UnityEngine.Behaviour)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
+		((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(UnityEngine.Transform))).parent = h;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

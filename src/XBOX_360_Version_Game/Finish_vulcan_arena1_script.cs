@@ -1,0 +1,501 @@
+using UnityEngine;
+
+public class finish_vulcan1 : MonoBehaviour 
+{
+    public Transform hova;
+    //uj
+    public GameObject korok;
+    public int timer;
+    //vege
+    public GameObject ido;
+
+
+    public GameObject idoscore;
+	public GameObject finished;
+    public GameObject eredmenyek;
+
+    
+    public Vector3 veletlen;
+
+    public Transform thisTransform;
+
+    //Lap szamlalo
+    public int ellen1kor;
+    public int ellen2kor;
+    public int ellen3kor;
+    public int ellen4kor;
+    public int ellen5kor;
+    public int ellen6kor;
+    public int ellen7kor;
+    public int ellen8kor;
+    public int ellen9kor;
+    public int ellen10kor;
+    public int ellen11kor;
+    public int playerkor;
+
+    //Placement script;
+    public int Playerpos = 1;
+    //Helyezes
+    public float ellen1racetime;
+    public float ellen2racetime;
+    public float ellen3racetime;
+    public float ellen4racetime;
+    public float ellen5racetime;
+    public float ellen6racetime;
+    public float ellen7racetime;
+    public float ellen8racetime;
+    public float ellen9racetime;
+    public float ellen10racetime;
+    public float ellen11racetime;
+    public float playerracetime;
+    public bool raceended;
+
+    public Transform centerforcam;
+
+    //New Map
+    public string ujpalya;
+    public string nyeremeny;
+
+
+	// Use this for initialization
+	public void Start () 
+	{
+        korok = GameObject.FindWithTag("laps");//uj
+        eredmenyek = GameObject.FindWithTag("eredmenyek");
+        thisTransform = (Transform)GetComponent(typeof(Transform));                            
+	}
+
+    public void Update()
+    {
+        timer += 1;//uj
+    }
+    //uj
+    public void OnTriggerEnter(Collider other)
+    {
+        veletlen = new Vector3(Random.Range(-5, 5), 0, 2);
+        //uj
+
+        if (other.gameObject.CompareTag("ellenfel1") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+   
+            if (!raceended)
+            {
+                ellen1kor++;//uj
+                if (ellen1kor == 3)
+                    ellen1racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel2") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen2kor++;//uj
+                if (ellen2kor == 3)
+                    ellen2racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel3") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen3kor++;//uj
+                if (ellen3kor == 3)
+                    ellen3racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel4") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen4kor++;//uj
+                if (ellen4kor == 3)
+                    ellen4racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        //uj
+        if (other.gameObject.CompareTag("ellenfel5") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen5kor++;//uj
+                if (ellen5kor == 3)
+                    ellen5racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+        //vege
+
+        if (other.gameObject.CompareTag("ellenfel6") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen6kor++;//uj
+                if (ellen6kor == 3)
+                    ellen6racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel7") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen7kor++;//uj
+                if (ellen7kor == 3)
+                    ellen7racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel8") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen8kor++;//uj
+                if (ellen8kor == 3)
+                    ellen8racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel9") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen9kor++;//uj
+                if (ellen9kor == 3)
+                    ellen9racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel10") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen10kor++;//uj
+                if (ellen10kor == 3)
+                    ellen10racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+
+        if (other.gameObject.CompareTag("ellenfel11") && !raceended)
+        {
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+
+            ((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+
+            if (!raceended)
+            {
+                ellen11kor++;//uj
+                if (ellen11kor == 3)
+                    ellen11racetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+            }
+        };
+        if (other.gameObject.CompareTag("dummy"))
+        {
+            ((dummy)GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
+        };
+
+        if (other.gameObject.CompareTag("Player") && !raceended)
+        {
+            ((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
+            
+            if (timer > 500)
+            {
+                timer = 0;
+                playerkor++;//uj
+                if (playerkor == 1 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 > 70)
+                {
+                    ((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
+                    ((Korido)ido.GetComponent(typeof(Korido))).lap1 = false;
+                    ((Korido)ido.GetComponent(typeof(Korido))).lap2 = true;
+                }
+
+
+                if (playerkor == 2 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2 > 70)
+                {
+                    ((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
+                    ((Korido)ido.GetComponent(typeof(Korido))).lap2 = false;
+                    ((Korido)ido.GetComponent(typeof(Korido))).lap3 = true;
+                }
+
+                if (playerkor == 3 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3 > 70)
+                {
+                    ((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
+                    ((Korido)ido.GetComponent(typeof(Korido))).lap3 = false;
+                    playerracetime = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+                    Finished();
+                    raceended = true;
+                }
+            }
+        }
+    }
+
+
+
+    public void Finished()
+    {
+        idoscore.SetActive(true);
+        ((GUIText)idoscore.GetComponent(typeof(GUIText))).text = ((GUIText)ido.GetComponent(typeof(GUIText))).text;
+        ido.SetActive(false);
+
+        ///Num of times played
+        finished.SetActive(true);
+        PlayerPrefs.SetInt("playedxtimes", PlayerPrefs.GetInt("playedxtimes") + 1);
+        ((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
+        ((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
+        ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).enabled = true;
+        ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido1 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1;
+        ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
+        ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
+        ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
+
+        //Place Counter
+        if (ellen1kor == 3 && ellen1racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen2kor == 3 && ellen2racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen3kor == 3 && ellen3racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen4kor == 3 && ellen4racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen5kor == 3 && ellen5racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen6kor == 3 && ellen6racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen7kor == 3 && ellen7racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen8kor == 3 && ellen8racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen9kor == 3 && ellen9racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen10kor == 3 && ellen10racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        if (ellen11kor == 3 && ellen11racetime < playerracetime)
+            Playerpos = Playerpos + 1;
+
+        //Award wins
+        /////////Victory screen
+        finished.guiText.text = "Finished on " + Playerpos + " place";
+        if (Playerpos < 3)
+        {
+            PlayerPrefs.SetInt(ujpalya, 1);
+            if (Playerpos < 2)
+                PlayerPrefs.SetInt(nyeremeny, 1);
+        }
+        Transform player = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
+        Transform vic = (Transform)Object.Instantiate(centerforcam, this.transform.position + new Vector3(0, 2, 0), Quaternion.identity);
+        vic.parent = player;
+
+        ((SmoothFollow)GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
+        ((Transform)GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = vic;
+
+
+    }
+
+}
+
+public class finishzaszlo : MonoBehaviour 
+{
+    
+    public GameObject ido;
+    public GameObject placenumber;
+    /// Helyezes
+    public int Playerpos=0;
+    private int healthpoints = 100;
+    public int selectedrace = 1;
+    public string racetime;
+    public float currenttimenow; //For PlayerPrefs
+    public float currenthighscore;
+
+
+    public float minutes;      //For clock
+    public float seconds;
+    public float fraction;
+
+    public Transform parade;
+    public Transform ooo;
+
+
+	// Use this for initialization
+	public void Start () 
+    {
+        selectedrace = PlayerPrefs.GetInt("raceselected");
+        currenthighscore = PlayerPrefs.GetFloat("race" + selectedrace + "highscore");
+        ido = GameObject.FindWithTag("ido");
+        placenumber = GameObject.FindWithTag("eredmenyek");
+	}
+	
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.CompareTag("ellenfel1") || other.gameObject.CompareTag("ellenfel2") || other.gameObject.CompareTag("ellenfel3") || other.gameObject.CompareTag("ellenfel4") || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") || other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15") || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18"))
+        {
+            if (!((enemi_traktors)other.gameObject.GetComponent(typeof(enemi_traktors))).vegzett)
+            {
+                ((enemi_traktors)other.gameObject.GetComponent(typeof(enemi_traktors))).vegzett = true;
+                Playerpos = Playerpos+1;
+            }
+        }
+        if (other.gameObject.CompareTag("Player"))
+        {
+            if (!((new_traki_control)other.gameObject.GetComponent(typeof(new_traki_control))).dead)
+            {
+                Playerpos = Playerpos + 1;
+                Finished();
+            }
+        }
+
+    }
+
+    public void Finished()
+    {
+        ((Camera)GameObject.FindWithTag("MainCamera").GetComponent(typeof(Camera))).fieldOfView = 70;
+        if(Playerpos<=3)
+            Object.Instantiate(parade, transform.position, transform.rotation);
+        if(Playerpos>3)
+            Object.Instantiate(ooo, transform.position, transform.rotation);
+        healthpoints = ((new_traki_control)GameObject.Find("Player").GetComponent(typeof(new_traki_control))).health;
+        GameObject.FindWithTag("MainCamera").transform.parent = null;
+        ((SmoothFollow)GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
+        GameObject.FindWithTag("MainCamera").AddComponent(typeof(followdummy));
+        Vector3 campos = GameObject.FindWithTag("MainCamera").transform.position;
+        campos.z = -10;
+        GameObject.FindWithTag("MainCamera").transform.position = campos;
+        ((place)placenumber.GetComponent(typeof(place))).placenumber = Playerpos;
+        currenttimenow = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;        //FOR PLAYERPREFS
+
+
+        //Calculation for the clock
+        minutes = Mathf.Floor(currenttimenow / 60);
+        seconds = currenttimenow % 60;
+        fraction = (currenttimenow * 100) % 100;
+        // Convert to String
+        racetime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
+        ((Korido)ido.GetComponent(typeof(Korido))).enabled = false;
+
+   
+
+        if (currenttimenow < currenthighscore)
+            PlayerPrefs.SetFloat("race" + selectedrace + "highscore", currenttimenow);
+        PlayerPrefs.SetInt("hp", healthpoints);
+
+        Object.Destroy(this); //Stop the script from working multiple times....
+
+    }
+}
+
+public class firetexturex : MonoBehaviour 
+{
+    public float number = 0.1f;
+    public int later;
+    public int lassit = 20;
+
+		private Texture2D texture;
+		// Use this for initialization
+		public void Start () 
+		{
+        lassit = Random.Range(10, 15);
+		texture = (Texture2D)renderer.material.mainTexture;
+		}
+		
+		// Update is called once per frame
+		public void Update () 
+		{
+        later++;
+        if (later > lassit)
+        {
+            Vector2 offset = renderer.material.mainTextureOffset;
+            offset.x = renderer.material.mainTextureOffset.x + number;
+            renderer.material.mainTextureOffset = offset;
+            later = 0;
+        }
+		}
+}
+
+public class firetexturex_gyors : MonoBehaviour 
+{
+    public float number = 0.25f;
+    public float later;
+    public float lassit = 20;
+
+		private Texture2D texture;
+		// Use this for initialization
+		public void Start () 
+		{
+        lassit = Random.Range(0.05f, 0.1f);
+		texture = (Texture2D)renderer.material.mainTexture;
+		}
+		
+		// Update is called once per frame
+		public void Update () 
+		{
+        later += Time.deltaTime;
+        if (later > lassit)
+        {
+            Vector2 offset = renderer.material.mainTextureOffset;
+            offset.x = renderer.material.mainTextureOffset.x + number;
+            renderer.material.mainTextureOffset = offset;
+            later = 0;
+        }
+		}
+}
