@@ -38,9 +38,9 @@ public class checkpoint1 : MonoBehaviour
 		this.veletlen = new Vector3((float)((float)UnityEngine.Random.Range(-5, 5)), (float)((float)0), (float)((float)2));
 		if (((UnityEngine.Object) other.gameObject).name == "ellenfel1")
 		{
-			((enemi_traktors) ((Component) other.gameObject).GetComponent(typeof(enemi_traktors))).target = (Transform)this.hova;
-			((enemi_traktors) ((Component) other.gameObject).GetComponent(typeof(enemi_traktors))).Anomaly = (Vector3)this.veletlen;
-			((enemi_traktors) ((Component) other.gameObject).GetComponent(typeof(enemi_traktors))).lastcheckpoint = (Transform)this.thisTransform;
+			((enemi_traktors) ((Component)other.gameObject.GetComponent(typeof(enemi_traktors)))).target = (Transform)this.hova;
+			((enemi_traktors) ((Component)other.gameObject.GetComponent(typeof(enemi_traktors)))).Anomaly = (Vector3)this.veletlen;
+			((enemi_traktors) ((Component)other.gameObject.GetComponent(typeof(enemi_traktors)))).lastcheckpoint = (Transform)this.thisTransform;
 		}
 		if (((UnityEngine.Object) other.gameObject).name == "ellenfel2")
 		{
@@ -146,20 +146,20 @@ public class checkpoint1 : MonoBehaviour
 		}
 		if (((UnityEngine.Object) other.gameObject).name == "dummy")
 		{
-			((dummy) ((Component) other.gameObject).GetComponent(typeof(dummy))).target = (Transform)this.hova;
+			((dummy) ((Component)other.gameObject.GetComponent(typeof(dummy)))).target = (Transform)this.hova;
 		}
 		if (((UnityEngine.Object) other.gameObject).name == "Player")
 		{
 			if (this.waypointsshouldappear)
 			{
-				if (((((new_traki_control) ((Component) other.gameObject).GetComponent(typeof(new_traki_control))).target.position - (Vector3)this.thisTransform.position).magnitude < 5f))
+				if (((((new_traki_control) ((Component)other.gameObject.GetComponent(typeof(new_traki_control)))).target.position - (Vector3)this.thisTransform.position).magnitude < 5f))
 				{
 					UnityEngine.Object.DestroyObject((UnityEngine.Object) GameObject.FindWithTag("waypointmarker"));
 					UnityEngine.Object.Instantiate((UnityEngine.Object)this.waypointmarkerobject, (Vector3)this.hova.position + (Vector3)(new Vector3((float)0f, (float)-4f, (float)0f)), (Quaternion)this.hova.rotation);
 				}
 			}
-			((new_traki_control) ((Component) other.gameObject).GetComponent(typeof(new_traki_control))).lastcheckpoint = (Transform)this.thisTransform;
-			((new_traki_control) ((Component) other.gameObject).GetComponent(typeof(new_traki_control))).target = (Transform)this.hova;
+			((new_traki_control) ((Component)other.gameObject.GetComponent(typeof(new_traki_control)))).lastcheckpoint = (Transform)this.thisTransform;
+			((new_traki_control) ((Component)other.gameObject.GetComponent(typeof(new_traki_control)))).target = (Transform)this.hova;
 		}
 		return;
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class shadowrotater_forplayer : MonoBehaviour {
+public class shadowrotater_forplayer_62 : MonoBehaviour {
 
 	public Transform myTransform;
 	public Transform nap;

@@ -1,0 +1,46 @@
+// What every test shares: a new run of the engine, frames, clicks and hits as the player or the host gives them.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Traki.Tests
+{
+    public abstract class Game
+    {
+        protected Game() => Engine.Reset();
+
+        protected static void Frames(int count = 1)
+        {
+            for (int i = 0; i < count; i++) Engine.Frame();
+        }
+
+        protected static void Seconds(float seconds) => Frames(Mathf.CeilToInt(seconds / Time.frameStep));
+
+        /// <summary>Clicks the button drawn with this text in the last frame, then plays a few frames.</summary>
+        protected static void Click(string label)
+        {
+            Assert.True(GUI.Click(label), "no button [" + label + "] on the screen: " + string.Join(", ", GUI.lastFrame));
+            Frames(3);
+        }
+
+        protected static bool Shown(string text) => GUI.lastFrame.Any(c => c.text == text);
+
+        protected static void Press(KeyCode key)
+        {
+            Input.keysPressed.Add(key);
+            Frames(1);
+        }
+
+        /// <summary>The menus as a player first meets them: the boot scene, then the menu scene.</summary>
+        protected static void Boot()
+        {
+            Scenes.Start();
+            Frames(2);
+            Assert.Equal("selectingscreen", Application.loadedLevelName);
+        }
+
+        protected static T Find<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
+    }
+}
