@@ -11,9 +11,12 @@ namespace Traki.Tests
     {
         protected Game() => Engine.Reset();
 
-        protected static void Frames(int count = 1)
+        protected static void Frames(int count = 1) => Step(count);
+
+        public static void Step(int count)
         {
             for (int i = 0; i < count; i++) Engine.Frame();
+            Assert.DoesNotContain(Engine.Log, line => line.StartsWith("Exception"));
         }
 
         protected static void Seconds(float seconds) => Frames(Mathf.CeilToInt(seconds / Time.frameStep));

@@ -23,6 +23,7 @@ public class instanciate_player : MonoBehaviour {
 			
 		//keletkezteti a kivalasztott karaktert
 		GameObject player = (GameObject) Instantiate(vehicles[playernumber], startingpoint.transform.position, startingpoint.transform.rotation);
+		player.name = "Player";
 			
 		// ez a script meghalhat
 		Destroy(gameObject);	
