@@ -34,6 +34,19 @@ namespace Traki
         static Texture[] Art(string name, int count) => Enumerable.Range(1, count).Select(i => Art(name + i)).ToArray();
         static GameObject Text(string name, Transform parent) => Make(name, parent, null, true, typeof(GUIText));
 
+        /// <summary>A tractor of the menu: its colours, and its control switched off until a race.</summary>
+        static GameObject Tractor(int number)
+        {
+            var t = Engine.Prefab("tractor" + number);
+            t.tag = "Player";
+            t.AddComponent<MeshRenderer>();
+            var control = t.AddComponent<new_traki_control>();
+            control.textureoriginal = Art("tractor" + number + "color", 5);
+            control.textureroncs = Art("tractor" + number + "wreck", 5);
+            control.enabled = false;
+            return t;
+        }
+
         /// <summary>The boot scene: the first-run check, and the ad and analytics services that live on.</summary>
         public static void Firststart()
         {
@@ -52,11 +65,13 @@ namespace Traki
             Make("center", null, null, true, typeof(selectcamrotator));
 
             var start = Make("startmenu", null, null, true, typeof(startmenu));
+            Make("teszter", start.transform, null, true, typeof(teszter));
             var main = Make("mainmenu", null, null, false, typeof(mainmenu));
             var races = Make("levelselect", null, null, false, typeof(selectrace));
             var cars = Make("carselect", null, null, false, typeof(selectcar));
             var options = Make("options", null, null, false, typeof(options));
             var help = Make("unlockhelp", null, null, false, typeof(GUITexture), typeof(unlockhelper));
+            var helpscreen = Make("helpscreen", null, null, false, typeof(GUITexture), typeof(helpscreen));
             var loading = Make("racelauncher", null, null, false, typeof(GUITexture), typeof(loadinglevel));
 
             var s = start.GetComponent<startmenu>();
@@ -67,6 +82,7 @@ namespace Traki
             var m = main.GetComponent<mainmenu>();
             m.options = options; m.startmenu = start; m.levelselect = races; m.carselect = cars;
             m.racelauncher = loading; m.quit = start;
+            Make("banner", main.transform, null, true, typeof(GUITexture), typeof(Joystick), typeof(bannerbutton)).guiTexture.texture = Art("banner");
 
             var r = races.GetComponent<selectrace>();
             r.racename = RaceNames;
@@ -91,8 +107,7 @@ namespace Traki
             }
 
             var c = cars.GetComponent<selectcar>();
-            c.vehicles = TractorNames.Select((n, i) => Engine.Prefab("tractor" + i)).ToArray();
-            foreach (var v in c.vehicles) v.tag = "Player";
+            c.vehicles = TractorNames.Select((n, i) => Tractor(i)).ToArray();
             c.vehiclenames = TractorNames;
             c.vehicledesc = TractorNames.Select(n => "The " + n + " tractor.").ToArray();
             c.vehiclespeed = TractorNames.Select((n, i) => (30 + 3 * i).ToString()).ToArray();
@@ -113,15 +128,19 @@ namespace Traki
             p.pimname = Text("pimpname", cars.transform);
             p.help = help; p.carselector = cars;
             var pimpek = Make("pimpek", null, null, true);
-            pimpek.AddComponent<pimpcontrol>().pimpek = Enumerable.Range(0, 34).Select(i => Make("pimp" + i, pimpek.transform, null, false)).ToArray();
+            pimpek.AddComponent<pimpcontrol>().pimpek = Enumerable.Range(0, 34).Select(i => Make("pimp" + i, pimpek.transform, null, false, typeof(pimpdestroy))).ToArray();
 
             var u = help.GetComponent<unlockhelper>();
             u.carselector = cars; u.lapok = Art("unlockhelp", 3);
             u.lapszoveg = new[] { "Collect the tractor in Harvest", "Win races to unlock", "Harvest now" };
 
             var o = options.GetComponent<options>();
-            o.mainmenu = main; o.helpscreen = help; o.carselector = cars; o.pimpnameobject = p.pimname;
+            o.mainmenu = main; o.helpscreen = helpscreen; o.carselector = cars; o.pimpnameobject = p.pimname;
             o.myMusic = new[] { new AudioClip { name = "music1" } };
+
+            var h = helpscreen.GetComponent<helpscreen>();
+            h.options = options; h.lapok = Art("help", 3);
+            h.lapszoveg = new[] { "Drive", "Power-ups", "Career" };
 
             var l = loading.GetComponent<loadinglevel>();
             l.loadingtext = Art("loading", 2);

@@ -63,7 +63,7 @@ public class select : UnityEngine.MonoBehaviour
         choosedcolor = UnityEngine.PlayerPrefs.GetInt("choosedcolor");
         playernumber = UnityEngine.PlayerPrefs.GetInt("vehicle");
         startingpoint = UnityEngine.GameObject.FindWithTag("startingpoz").transform;
-        selectedrace = UnityEngine.PlayerPrefs.GetInt("levelselected");
+        selectedrace = UnityEngine.PlayerPrefs.GetInt("raceselected");
         TrakiSkin = TrakiSkin480;
         if (UnityEngine.Screen.width > 610)
             TrakiSkin = TrakiSkin800;

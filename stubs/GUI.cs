@@ -35,13 +35,24 @@ namespace UnityEngine
 
         /// <summary>The host clicks at a point of the screen (GUI coordinates) in the next frame.</summary>
         public static void ClickAt(Vector2 point) => nextClick = point;
-        /// <summary>The host clicks the button or toggle drawn with this text in the last frame; false if none.</summary>
+        /// <summary>The host clicks the button or toggle drawn with this text in the last frame, on a part of
+        /// it that no button drawn before covers, as a player would; false if there is none.</summary>
         public static bool Click(string text)
         {
             var c = lastFrame.FirstOrDefault(x => (x.kind == "Button" || x.kind == "Toggle") && x.text == text);
-            if (c == null) return false;
-            ClickAt(c.rect.center);
-            return true;
+            return c != null && Click(c);
+        }
+        public static bool Click(GUIControl c)
+        {
+            var before = lastFrame.TakeWhile(x => x != c).Where(x => x.kind == "Button" || x.kind == "Toggle").ToList();
+            for (int i = 0; i < 25; i++)
+            {
+                var p = new Vector2(c.rect.x + c.rect.width * (0.5f + (i % 5 - 2) * 0.2f), c.rect.y + c.rect.height * (0.5f + (i / 5 - 2) * 0.2f));
+                if (before.Any(x => x.rect.Contains(p))) continue;
+                ClickAt(p);
+                return true;
+            }
+            return false;
         }
 
         internal static void BeginFrame() { drawing = new List<GUIControl>(); click = nextClick; nextClick = null; }

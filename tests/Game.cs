@@ -28,6 +28,25 @@ namespace Traki.Tests
             Frames(3);
         }
 
+        /// <summary>Clicks the nth (from 0) button drawn with this text, where a screen draws several.</summary>
+        protected static void Click(string label, int nth)
+        {
+            Assert.True(GUI.Click(GUI.lastFrame.Where(c => c.text == label).ElementAt(nth)));
+            Frames(3);
+        }
+
+        /// <summary>A finger on a touch pad for a few frames.</summary>
+        protected static void Tap(GameObject pad, int frames = 2)
+        {
+            var joystick = pad.GetComponent<Joystick>();
+            joystick.tapCount = 1;
+            Frames(frames);
+            joystick.tapCount = 0;
+            Frames(1);
+        }
+
+        protected static string Text(string name) => GameObject.Find(name).guiText.text;
+
         protected static bool Shown(string text) => GUI.lastFrame.Any(c => c.text == text);
 
         protected static void Press(KeyCode key)

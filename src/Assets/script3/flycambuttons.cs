@@ -98,7 +98,7 @@ public class flycambuttons : MonoBehaviour
 			selectedrace = PlayerPrefs.GetInt("raceselected");
 			if(PlayerPrefs.GetInt("music") > 0.5f)
 			playRandomMusic();
-			if(0.5<PlayerPrefs.GetInt("grass"))
+			if(0.5>PlayerPrefs.GetInt("grass"))
 			{
 				Terrain.activeTerrain.detailObjectDistance = 0;
 				Terrain.activeTerrain.detailObjectDensity = 0;

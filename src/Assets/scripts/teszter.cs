@@ -209,7 +209,7 @@ public class teszter : MonoBehaviour
 			}
 			
 			if (GUI.Button (new Rect (3 * (Screen.width  / 4) - Screen.width  / 16, Screen.height  / 8, Screen.width  / 4, Screen.height  / 8), "Max HP"))PlayerPrefs.SetInt("hp",100);
-			if (GUI.Button (new Rect (3 * (Screen.width  / 4) - Screen.width  / 16, Screen.height  / 8 + Screen.height  / 8, Screen.width  / 4, Screen.height  / 8), "Random PowerUp"))	PlayerPrefs.SetInt("activepowerup",Random.Range (0, 6));
+			if (GUI.Button (new Rect (3 * (Screen.width  / 4) - Screen.width  / 16, Screen.height  / 8 + Screen.height  / 8, Screen.width  / 4, Screen.height  / 8), "Random PowerUp"))	PlayerPrefs.SetInt("activepowerup",Random.Range (1, 7));
 		}
 	}
 }

@@ -14,6 +14,7 @@ public class loadinglevel : MonoBehaviour
 		Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Small);
 		Handheld.StartActivityIndicator();
 		yield return new WaitForSeconds(1f);
+		this.szint = PlayerPrefs.GetString("racename");
 		Application.LoadLevel(this.szint);
 	}
 }
