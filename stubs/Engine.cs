@@ -27,6 +27,7 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static List<Behaviour> sleeping;
         internal static string pendingLevel;
+        static float fixedTime;
 
         class Invocation { public MonoBehaviour target; public string method; public float due, repeat; }
 
@@ -35,7 +36,7 @@ namespace UnityEngine
         {
             foreach (var go in Objects) go.destroyed = true;
             Objects.Clear(); Builders.Clear(); Levels.Clear(); LevelsLoaded.Clear(); Log.Clear();
-            destroys.Clear(); invokes.Clear(); coroutines.Clear(); sleeping = null; pendingLevel = null;
+            destroys.Clear(); invokes.Clear(); coroutines.Clear(); sleeping = null; pendingLevel = null; fixedTime = 0;
             PlayerPrefs.DeleteAll(); Input.Reset(); GUI.Reset(); Time.Reset(); Screen.Reset(); Application.Reset();
             QualitySettings.Reset(); AudioListener.volume = 1f; Debug.isDebugBuild = false;
         }
@@ -60,13 +61,11 @@ namespace UnityEngine
         {
             Time.Advance();
             foreach (var b in Live()) if (!b.started && Alive(b)) { b.started = true; Send(b, "Start"); }
-            if (Time.timeScale > 0)
-            {
-                float dt = Time.deltaTime;
-                Time.deltaTime = Time.fixedDeltaTime;
+            float dt = Time.deltaTime;
+            Time.deltaTime = Time.fixedDeltaTime;
+            for (fixedTime += dt; fixedTime >= Time.fixedDeltaTime - 1e-5f; fixedTime -= Time.fixedDeltaTime)
                 foreach (var b in Live()) if (b.started && Alive(b)) Send(b, "FixedUpdate");
-                Time.deltaTime = dt;
-            }
+            Time.deltaTime = dt;
             foreach (var b in Live()) if (b.started && Alive(b)) Send(b, "Update");
             RunInvokes();
             RunCoroutines();

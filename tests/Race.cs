@@ -1,5 +1,6 @@
 // A race built from objects as the game's race scenes have them: the HUD and its touch pads, the camera,
-// the start point, the chosen tractor spawned by instanciate_player, and helpers for what physics would do.
+// the start point, the chosen tractor spawned by instanciate_player, the opponents, the finish line, the
+// result, pause and loading screens; and what physics would report when things touch.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -9,24 +10,79 @@ namespace Traki.Tests
 {
     public static class Race
     {
-        /// <summary>Builds the race scene and runs the first frame, which spawns the player.</summary>
-        public static void Build(Action more = null)
+        /// <summary>Loads the race level "race1" built as below (plus what the test adds) and spawns the player.</summary>
+        public static void Build(Action more = null, string level = "race1")
         {
-            Engine.Build(() =>
-            {
-                var cam = Make("Main Camera", null, "MainCamera", true, typeof(Camera), typeof(SmoothFollow));
-                foreach (var pad in new[] { "gazbutton", "fekbutton", "iranybutton", "cambutton", "replacebutton" })
-                    Make(pad, null, pad, true, typeof(Joystick), typeof(GUITexture));
-                var health = Make("health", null, "health", true, typeof(GUIText), typeof(healthgui));
-                health.GetComponent<healthgui>().background = Make("healthbackground", null, null, true, typeof(GUITexture)).guiTexture;
-                Make("menjvissza", null, "menjvissza", true, typeof(GUIText));
-                Make("kmphgui", null, "kmphgui", true, typeof(GUIText));
-                Make("startingpoz", null, "startingpoz").transform.position = new Vector3(0, 0, 0);
-                Make("spawner", null, null, true, typeof(instanciate_player)).GetComponent<instanciate_player>().vehicles =
-                    Enumerable.Range(0, 3).Select(Tractor).ToArray();
-                more?.Invoke();
-            });
-            Game.Step(1);
+            Engine.Builders[level] = () => { Scene(); more?.Invoke(); };
+            Application.LoadLevel(level);
+            Game.Step(2);
+        }
+
+        static void Scene()
+        {
+            if (!GameObject.Find("AD_Manager")) { Make("AD_Manager", null, null, true, typeof(AD_Manager)); Make("TR_Manager", null, null, true, typeof(TR_Manager)); }
+            Make("Main Camera", null, "MainCamera", true, typeof(Camera), typeof(SmoothFollow));
+            Make("startingpoz", null, "startingpoz").transform.position = new Vector3(5, 0, 10);
+            Make("spawner", null, null, true, typeof(instanciate_player)).GetComponent<instanciate_player>().vehicles =
+                Enumerable.Range(0, 3).Select(Tractor).ToArray();
+
+            var top = Make("guitop").transform;
+            var bottom = Make("guibottom").transform;
+            var controls = Make("controls").transform;
+            foreach (var pad in new[] { "gazbutton", "fekbutton", "iranybutton", "cambutton", "replacebutton" })
+                Make(pad, controls, pad, true, typeof(Joystick), typeof(GUITexture));
+            var health = Make("health", top, "health", true, typeof(GUIText), typeof(healthgui));
+            health.GetComponent<healthgui>().background = Make("healthbackground", top, null, true, typeof(GUITexture)).guiTexture;
+            Make("menjvissza", top, "menjvissza", true, typeof(GUIText));
+            Make("kmphgui", bottom, "kmphgui", true, typeof(GUIText));
+            Make("laps", top, "laps", true, typeof(GUIText), typeof(korszamlalo));
+            var ido = Make("ido", top, "ido", true, typeof(GUIText), typeof(Korido));
+            var clock = ido.GetComponent<Korido>();
+            clock.idoscorelap1 = Make("lap1", top, null, true, typeof(GUIText));
+            clock.idoscorelap2 = Make("lap2", top, null, true, typeof(GUIText));
+            clock.idoscorelap3 = Make("lap3", top, null, true, typeof(GUIText));
+            Make("lapRecord", top, null, true, typeof(GUIText), typeof(best_lap_time)).GetComponent<best_lap_time>().lapidok = "race1lap";
+            Make("raceRecord", top, null, true, typeof(GUIText), typeof(best_race_time)).GetComponent<best_race_time>().raceidok = "race1highscore";
+
+            var loading = Make("loadingscreen", null, null, false, typeof(GUITexture), typeof(loadinglevel));
+            loading.GetComponent<loadinglevel>().loadingtext = new[] { Art("loading") };
+            Make("background", loading.transform, null, true, typeof(GUITexture), typeof(loadingbackground))
+                .GetComponent<loadingbackground>().backgroundtextures = Enumerable.Range(1, 15).Select(i => Art("background" + i)).ToArray();
+
+            var menu = Make("menu", null, null, true, typeof(ingamemenu));
+            var resumehelper = Make("resumehelper", null, null, false, typeof(resume));
+            var pause = Make("pausebutton", top, null, true, typeof(Joystick), typeof(menupausebutton)).GetComponent<menupausebutton>();
+            pause.menu = menu; pause.controlobject = controls.gameObject; pause.guiobject = top.gameObject; pause.guibottomobject = bottom.gameObject;
+            var m = menu.GetComponent<ingamemenu>();
+            m.controlobject = controls.gameObject; m.guiobject = top.gameObject; m.guibottomobject = bottom.gameObject;
+            m.loadingscreen = loading; m.pausebutton = pause.gameObject; m.resumehelper = resumehelper;
+            var r = resumehelper.GetComponent<resume>();
+            r.controlobject = controls.gameObject; r.guiobject = top.gameObject; r.guibottomobject = bottom.gameObject; r.pausebutton = menu;
+
+            var results = Make("eredmenyek", null, "eredmenyek", true, typeof(GUITexture), typeof(savehighscore), typeof(place));
+            var records = results.GetComponent<savehighscore>();
+            records.lapidok = "race1lap"; records.raceidok = "race1highscore"; records.enabled = false;
+            var p = results.GetComponent<place>();
+            p.places = Enumerable.Range(1, 19).Select(i => Art("place" + i)).ToArray();
+            p.flag = Make("flag", null, null, false);
+            p.outof = Make("outof", null, null, false, typeof(GUIText));
+            p.nextthing = Make("nextthing", null, null, false);
+            p.raceslist = Enumerable.Range(1, 15).Select(i => "race" + i).ToArray();
+            p.difficulty = Enumerable.Range(1, 15).Select(i => i * 2).ToArray();
+            p.ellenfelekszama = Enumerable.Range(1, 15).Select(i => 2 + i / 3).ToArray();
+            p.racetype = Enumerable.Range(1, 15).Select(i => 1 + i % 2).ToArray();
+            p.guitop = top.gameObject; p.guibottom = bottom.gameObject; p.guicontrols = controls.gameObject; p.loadingscreen = loading;
+
+            for (int i = 1; i <= PlayerPrefs.GetInt("ellenfelekszama"); i++)
+                Make("ellenfel" + i, null, "ellenfel" + i, true, typeof(BoxCollider), typeof(enemi_traktors));
+
+            var line = Make("finish", null, null, true, typeof(BoxCollider), typeof(finish)).GetComponent<finish>();
+            line.hova = Make("waypoint1").transform;
+            line.ido = ido;
+            line.idoscore = Make("idoscore", null, null, false, typeof(GUIText));
+            line.finished = Make("finished", null, null, false, typeof(GUIText));
+            line.centerforcam = Engine.Prefab("centerforcam").transform;
+            line.ujpalya = "level12available"; line.nyeremeny = "vehicle3unlocked";
         }
 
         /// <summary>A tractor prefab as the race scenes hold them.</summary>
@@ -56,6 +112,7 @@ namespace Traki.Tests
         }
 
         public static GameObject Player => GameObject.Find("Player");
+        public static new_traki_control Control => Player.GetComponent<new_traki_control>();
 
         /// <summary>What physics reports when one object moves into another's trigger: both hear it.</summary>
         public static void Enter(GameObject trigger, GameObject other, string message = "OnTriggerEnter")

@@ -16,6 +16,7 @@ public class savehighscore : MonoBehaviour {
 	public virtual void  Start (){
 		currentrecordkorido = PlayerPrefs.GetFloat (lapidok);
 		currentrecordosszido = PlayerPrefs.GetFloat (raceidok);
+		bestlap = currentrecordkorido;
 		}
 		
 	public virtual void  Update (){

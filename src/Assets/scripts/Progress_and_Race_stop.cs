@@ -191,7 +191,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel12").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel12").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen12kor=ellen11kor+1;
+				ellen12kor++;
 				if(ellen12kor ==3){
 					ellen12racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -204,7 +204,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel13").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel13").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen13kor=ellen11kor+1;
+				ellen13kor++;
 				if(ellen13kor ==3){
 					ellen13racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -218,7 +218,6 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel13").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel13").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen11kor=ellen13kor+1;
 				if(ellen13kor ==3){
 					ellen13racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -231,7 +230,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel14").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel14").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen14kor=ellen11kor+1;
+				ellen14kor++;
 				if(ellen14kor ==3){
 					ellen14racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -244,7 +243,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel15").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel15").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen15kor=ellen11kor+1;
+				ellen15kor++;
 				if(ellen15kor ==3){
 					ellen15racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -257,7 +256,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel16").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel16").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen16kor=ellen11kor+1;
+				ellen16kor++;
 				if(ellen16kor ==3){
 					ellen16racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -270,7 +269,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel17").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel17").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen17kor=ellen11kor+1;
+				ellen17kor++;
 				if(ellen17kor ==3){
 					ellen17racetime =ido.GetComponent<Korido>().currentTime;
 				}
@@ -283,7 +282,7 @@ public class finish : MonoBehaviour {
 			GameObject.FindWithTag("ellenfel18").GetComponent<enemi_traktors>().Anomaly =veletlen;
 			GameObject.FindWithTag("ellenfel18").GetComponent<enemi_traktors>().lastcheckpoint = thisTransform;
 			if(raceended==false){
-				ellen18kor=ellen11kor+1;
+				ellen18kor++;
 				if(ellen18kor ==3){
 					ellen18racetime =ido.GetComponent<Korido>().currentTime;
 				}
