@@ -16,7 +16,7 @@ namespace Traki.Tests
         public static void Step(int count)
         {
             for (int i = 0; i < count; i++) Engine.Frame();
-            Assert.DoesNotContain(Engine.Log, line => line.StartsWith("Exception"));
+            Assert.Null(Engine.Log.FirstOrDefault(line => line.StartsWith("Exception")));
         }
 
         protected static void Seconds(float seconds) => Frames(Mathf.CeilToInt(seconds / Time.frameStep));

@@ -44,6 +44,23 @@ namespace Traki.Tests
             Make("lapRecord", top, null, true, typeof(GUIText), typeof(best_lap_time)).GetComponent<best_lap_time>().lapidok = "race1lap";
             Make("raceRecord", top, null, true, typeof(GUIText), typeof(best_race_time)).GetComponent<best_race_time>().raceidok = "race1highscore";
 
+            var msg = Make("GUImessage", top, null, true, typeof(message)).GetComponent<message>();
+            msg.szivarvany = Art("rainbow");
+            msg.hatterobjekt = Make("messagebackground", top, null, true, typeof(GUITexture));
+            msg.hatter = msg.hatterobjekt.guiTexture;
+            msg.szoveg = Make("messagetext", top, null, true, typeof(GUIText)).guiText;
+            var button = Make("powerupbutton", controls, null, true, typeof(GUITexture), typeof(Joystick), typeof(powerupbutton)).GetComponent<powerupbutton>();
+            button.powerupnames = new[] { "No Power-up", "Speed", "Shield", "3 Rockets", "Repair", "3 Mines", "Lightning" };
+            button.poweruptextures = Enumerable.Range(0, 7).Select(i => Art("powerup" + i)).ToArray();
+            button.powerupname = Make("powerupname", controls, null, true, typeof(GUIText));
+            button.villam = Engine.Prefab("villam").transform;
+            button.mine = Engine.Prefab("mine").transform;
+            var rocket = Engine.Prefab("rocket");
+            rocket.AddComponent<BoxCollider>();
+            rocket.AddComponent<pigrocket>().robbanas = Engine.Prefab("robbanas").transform;
+            button.rocket = rocket.transform;
+            Make("powerupsfx", null, null, true, typeof(AudioSource));
+
             var loading = Make("loadingscreen", null, null, false, typeof(GUITexture), typeof(loadinglevel));
             loading.GetComponent<loadinglevel>().loadingtext = new[] { Art("loading") };
             Make("background", loading.transform, null, true, typeof(GUITexture), typeof(loadingbackground))
@@ -96,6 +113,10 @@ namespace Traki.Tests
             c.textureroncs = Enumerable.Range(0, 5).Select(i => Art("tractor" + number + "wreck" + i)).ToArray();
             c.Motorvoice = Make("motor", t.transform, null, true, typeof(AudioSource));
             c.mySfx = new[] { new AudioClip { name = "crash" } };
+            Make("cameratarget", t.transform).transform.localPosition = new Vector3(0, 1, 3);
+            Make("mineposition", t.transform, "mineposition").transform.localPosition = new Vector3(0, 0, -3);
+            Make("playerturbo", t.transform, "playerturbo");
+            c.pajzsomhelye = Make("shieldplace", t.transform).transform;
             Transform Wheel(string name, float x, float z, out WheelCollider collider)
             {
                 collider = Make(name + "collider", t.transform, null, true, typeof(WheelCollider)).GetComponent<WheelCollider>();

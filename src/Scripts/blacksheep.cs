@@ -19,9 +19,9 @@ public class blacksheep : MonoBehaviour
 	
 	public virtual void  OnTriggerEnter ( Collider other  ){
  if (other.gameObject.CompareTag ("Player")) {
-	if (pimpnumber1 != 0) PlayerPrefs.SetInt("pimp " + pimpnumber1 + "unlocked", 1);
-	if (pimpnumber2 != 0) PlayerPrefs.SetInt("pimp " + pimpnumber2 + "unlocked", 1);
-	if (pimpnumber3 != 0) PlayerPrefs.SetInt("pimp " + pimpnumber3 + "unlocked", 1);
+	if (pimpnumber1 != 0) PlayerPrefs.SetInt("pimp" + pimpnumber1 + "unlocked", 1);
+	if (pimpnumber2 != 0) PlayerPrefs.SetInt("pimp" + pimpnumber2 + "unlocked", 1);
+	if (pimpnumber3 != 0) PlayerPrefs.SetInt("pimp" + pimpnumber3 + "unlocked", 1);
 	Instantiate(effect, magam.position + new Vector3 (0,6,0), effect.rotation);
 	DestroyObject(gameObject);
 	}

@@ -15,7 +15,7 @@ public class extra_unlockvehicle : MonoBehaviour {
 
 		
 		difficulty = PlayerPrefs.GetInt("raceunlocked");
-		if((difficulty == (15f))) maxeztazautot = 9;
+		if((difficulty == (16f))) maxeztazautot = 9;
 		if((difficulty == (15f))) maxeztazautot = 8;
 		if((difficulty == (14f))) maxeztazautot = 8;
 		if((difficulty == (13f))) maxeztazautot = 7;
