@@ -16,7 +16,8 @@ namespace Traki.Tests
         public static void Step(int count)
         {
             for (int i = 0; i < count; i++) Engine.Frame();
-            Assert.Null(Engine.Log.FirstOrDefault(line => line.StartsWith("Exception")));
+            string error = Engine.Log.FirstOrDefault(line => line.StartsWith("Exception"));
+            Assert.True(error == null, error);
         }
 
         protected static void Seconds(float seconds) => Frames(Mathf.CeilToInt(seconds / Time.frameStep));

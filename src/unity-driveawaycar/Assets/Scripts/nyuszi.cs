@@ -119,7 +119,7 @@ public class nyuszi : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        if (collision.gameObject.CompareTag("terrain") && szalitmany)
+        if (collision.gameObject.CompareTag("Terrain") && szalitmany)
             szalitmany = false;
     }
 }
