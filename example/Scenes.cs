@@ -39,7 +39,7 @@ namespace Traki
         {
             var t = Engine.Prefab("tractor" + number);
             t.tag = "Player";
-            t.AddComponent<MeshRenderer>();
+            t.AddComponent<Renderer>();
             var control = t.AddComponent<new_traki_control>();
             control.textureoriginal = Art("tractor" + number + "color", 5);
             control.textureroncs = Art("tractor" + number + "wreck", 5);

@@ -27,24 +27,18 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true, castShadows, receiveShadows;
+        public bool enabled = true;
         public Material material = new Material();
-        public Material sharedMaterial { get => material; set => material = value; }
-        public Material[] materials = new Material[0];
     }
-    public class MeshRenderer : Renderer { }
 
     public class Collider : Component
     {
         public bool enabled = true, isTrigger;
         /// <summary>The box that stands for the collider's shape: centred on the transform, this size.</summary>
         public Vector3 size = Vector3.one;
-        public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
     }
     public class BoxCollider : Collider { }
-    public class SphereCollider : Collider { public float radius = 0.5f; }
     public class MeshCollider : Collider { public Mesh sharedMesh; }
-    public class CapsuleCollider : Collider { }
 
     public struct WheelFrictionCurve { public float stiffness; }
     public class WheelCollider : Collider
@@ -54,17 +48,13 @@ namespace UnityEngine
     }
 
     public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity, centerOfMass;
+        public Vector3 velocity, centerOfMass;
         public float mass = 1, drag, angularDrag = 0.05f;
-        public bool isKinematic, useGravity = true, freezeRotation;
+        public bool freezeRotation;
         public RigidbodyConstraints constraints;
-        public Vector3 lastForce;
-        public void AddForce(Vector3 force) => lastForce = force;
-        public void AddRelativeForce(Vector3 force) => lastForce = transform.TransformDirection(force);
     }
 
     public class Collision
@@ -72,8 +62,6 @@ namespace UnityEngine
         public GameObject gameObject;
         public Collider collider;
         public Transform transform => gameObject?.transform;
-        public Rigidbody rigidbody => gameObject?.rigidbody;
-        public Vector3 relativeVelocity;
         public ContactPoint[] contacts = new ContactPoint[0];
         public Collision() { }
         /// <summary>A hit by this object, touching at its position (the host makes these).</summary>
@@ -86,17 +74,16 @@ namespace UnityEngine
 
     public struct ContactPoint
     {
-        public Vector3 point, normal;
+        public Vector3 point;
         public Collider otherCollider;
     }
 
     public struct RaycastHit
     {
-        public Vector3 point, normal;
+        public Vector3 point;
         public float distance;
         public Collider collider;
         public Transform transform => collider?.transform;
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public static class Physics
@@ -124,7 +111,7 @@ namespace UnityEngine
                 }
                 if (miss || tmin > best) continue;
                 best = tmin; found = true;
-                hit = new RaycastHit { point = origin + d * tmin, distance = tmin, collider = c, normal = -d };
+                hit = new RaycastHit { point = origin + d * tmin, distance = tmin, collider = c };
             }
             return found;
         }
@@ -134,13 +121,10 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1, pitch = 1;
-        public bool loop, mute, playOnAwake = true;
+        public bool loop, mute;
         public bool isPlaying { get; private set; }
-        public readonly List<AudioClip> oneShots = new List<AudioClip>();
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void PlayOneShot(AudioClip c) => oneShots.Add(c);
     }
 
     public class Animation : Behaviour
@@ -150,7 +134,6 @@ namespace UnityEngine
         public bool IsPlaying(string clip) => playing == clip;
         public bool Play() => (playing = "default") != null;
         public bool Play(string clip) => (playing = clip) != null;
-        public void CrossFade(string clip) => playing = clip;
         public void Stop() => playing = null;
     }
 
@@ -158,19 +141,15 @@ namespace UnityEngine
     public class Light : Behaviour
     {
         public LightShadows shadows;
-        public float intensity = 1, range = 10;
-        public Color color = Color.white;
     }
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60, farClipPlane = 1000, nearClipPlane = 0.3f;
-        public static Camera main => GameObject.FindWithTag("MainCamera")?.camera;
+        public float fieldOfView = 60;
     }
 
     public class Projector : Behaviour { public Material material; public float fieldOfView = 60, farClipPlane = 100; }
 
-    public class TerrainData : Object { }
     public class Terrain : Behaviour
     {
         public float detailObjectDistance = 80, detailObjectDensity = 1;
@@ -186,6 +165,4 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Class)]
     public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 }

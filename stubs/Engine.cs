@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static string pendingLevel;
         static float fixedTime;
 
-        class Invocation { public MonoBehaviour target; public string method; public float due, repeat; }
+        class Invocation { public MonoBehaviour target; public string method; public float due; }
 
         /// <summary>Empties the scene and every static state of the engine: a new run of the game.</summary>
         public static void Reset()
@@ -166,12 +166,8 @@ namespace UnityEngine
 
         // ---- Invoke ----
 
-        internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat) =>
-            invokes.Add(new Invocation { target = target, method = method, due = Time.time + time, repeat = repeat });
-        internal static void CancelInvoke(MonoBehaviour target, string method) =>
-            invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
-        internal static bool IsInvoking(MonoBehaviour target, string method) =>
-            invokes.Any(i => i.target == (object)target && i.method == method);
+        internal static void AddInvoke(MonoBehaviour target, string method, float time) =>
+            invokes.Add(new Invocation { target = target, method = method, due = Time.time + time });
 
         static void RunInvokes()
         {
@@ -179,18 +175,12 @@ namespace UnityEngine
             {
                 if (i.target.destroyed) { invokes.Remove(i); continue; }
                 if (!i.target.go.activeInHierarchy) continue;
-                if (i.repeat > 0) i.due += i.repeat; else invokes.Remove(i);
+                invokes.Remove(i);
                 Call(i.target, i.method, null, true);
             }
         }
 
         // ---- coroutines ----
-
-        internal static string RoutineName(IEnumerator routine)
-        {
-            string n = routine.GetType().Name;
-            return n.StartsWith("<") ? n.Substring(1, n.IndexOf('>') - 1) : n;
-        }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
@@ -199,9 +189,6 @@ namespace UnityEngine
             Step(co);
             return co;
         }
-
-        internal static void StopCoroutines(MonoBehaviour owner, string name) =>
-            coroutines.RemoveAll(r => r.owner == (object)owner && (name == null || r.methodName == name));
 
         static void RunCoroutines()
         {
@@ -320,7 +307,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject original, Transform parent, Dictionary<Object, Object> map)
         {
-            var copy = new GameObject(original.name) { tag = original.tag, layer = original.layer, activeSelfFlag = original.activeSelfFlag };
+            var copy = new GameObject(original.name) { tag = original.tag, activeSelfFlag = original.activeSelfFlag };
             map[original] = copy;
             Transform t = copy.transform, o = original.transform;
             map[o] = t;

@@ -7,12 +7,6 @@ namespace UnityEngine
 {
     public class GUISkin : Object { }
 
-    public class GUIContent
-    {
-        public string text;
-        public Texture image;
-    }
-
     /// <summary>A control drawn in a frame: its kind (Button, Label...), rect and text.</summary>
     public class GUIControl
     {
@@ -25,9 +19,7 @@ namespace UnityEngine
     public static class GUI
     {
         public static GUISkin skin;
-        public static Color color = Color.white, contentColor = Color.white, backgroundColor = Color.white;
-        public static bool enabled = true;
-        public static int depth;
+        public static Color color = Color.white, contentColor = Color.white;
         /// <summary>The controls drawn in the last whole frame, in order.</summary>
         public static IReadOnlyList<GUIControl> lastFrame = new List<GUIControl>();
         static List<GUIControl> drawing = new List<GUIControl>();
@@ -35,16 +27,16 @@ namespace UnityEngine
 
         /// <summary>The host clicks at a point of the screen (GUI coordinates) in the next frame.</summary>
         public static void ClickAt(Vector2 point) => nextClick = point;
-        /// <summary>The host clicks the button or toggle drawn with this text in the last frame, on a part of
+        /// <summary>The host clicks the button drawn with this text in the last frame, on a part of
         /// it that no button drawn before covers, as a player would; false if there is none.</summary>
         public static bool Click(string text)
         {
-            var c = lastFrame.FirstOrDefault(x => (x.kind == "Button" || x.kind == "Toggle") && x.text == text);
+            var c = lastFrame.FirstOrDefault(x => x.kind == "Button" && x.text == text);
             return c != null && Click(c);
         }
         public static bool Click(GUIControl c)
         {
-            var before = lastFrame.TakeWhile(x => x != c).Where(x => x.kind == "Button" || x.kind == "Toggle").ToList();
+            var before = lastFrame.TakeWhile(x => x != c).Where(x => x.kind == "Button").ToList();
             for (int i = 0; i < 25; i++)
             {
                 var p = new Vector2(c.rect.x + c.rect.width * (0.5f + (i % 5 - 2) * 0.2f), c.rect.y + c.rect.height * (0.5f + (i / 5 - 2) * 0.2f));
@@ -57,14 +49,14 @@ namespace UnityEngine
 
         internal static void BeginFrame() { drawing = new List<GUIControl>(); click = nextClick; nextClick = null; }
         internal static void EndFrame() { lastFrame = drawing; click = null; }
-        internal static void Reset() { lastFrame = drawing = new List<GUIControl>(); click = nextClick = null; skin = null; color = contentColor = backgroundColor = Color.white; enabled = true; }
+        internal static void Reset() { lastFrame = drawing = new List<GUIControl>(); click = nextClick = null; skin = null; color = contentColor = Color.white; }
 
         static void Record(string kind, Rect rect, string text, Texture texture = null) =>
             drawing.Add(new GUIControl { kind = kind, rect = rect, text = text, texture = texture });
 
         static bool Clicked(Rect rect)
         {
-            if (!enabled || click == null || !rect.Contains(click.Value)) return false;
+            if (click == null || !rect.Contains(click.Value)) return false;
             click = null;
             return true;
         }
@@ -76,12 +68,11 @@ namespace UnityEngine
         public static void Box(Rect rect, string text) => Record("Box", rect, text);
         public static void Box(Rect rect, Texture image) => Record("Box", rect, image?.name, image);
         public static void DrawTexture(Rect rect, Texture image) => Record("Texture", rect, image?.name, image);
-        public static bool Toggle(Rect rect, bool value, string text) { Record("Toggle", rect, text); return Clicked(rect) ? !value : value; }
         public static string TextField(Rect rect, string text) { Record("TextField", rect, text); return text; }
         public static float HorizontalSlider(Rect rect, float value, float left, float right)
         {
             Record("Slider", rect, value.ToString("0.##"));
-            if (!enabled || !(click is Vector2 p) || !rect.Contains(p)) return value;
+            if (!(click is Vector2 p) || !rect.Contains(p)) return value;
             click = null;
             return left + (right - left) * Mathf.Clamp01((p.x - rect.x) / rect.width);
         }
@@ -99,13 +90,12 @@ namespace UnityEngine
         public string text = "";
         public Color color = Color.white;
         public Material material;
-        public int fontSize;
     }
 
     public class GUITexture : GUIElement
     {
         public Texture texture;
-        public Color color = Color.gray;
+        public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
         public Rect pixelInset;
     }
 }

@@ -31,7 +31,6 @@ namespace UnityEngine
         }
         public static void DestroyObject(Object obj) => Destroy(obj);
         public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj) && !(obj is Transform)) Engine.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -45,8 +44,6 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original) => Engine.Clone(original, null, null);
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Clone(original, position, rotation);
-        public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Clone(original, position, rotation);
     }
 
     public class Component : Object
@@ -63,16 +60,10 @@ namespace UnityEngine
         public Component GetComponent(Type type) => go.GetComponent(type);
         public T GetComponent<T>() => go.GetComponent<T>();
         public Component GetComponent(string type) => go.GetComponent(type);
-        public Component GetComponentInChildren(Type type) => go.GetComponentInChildren(type);
-        public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
-        public Component[] GetComponents(Type type) => go.GetComponents(type);
-        public Component[] GetComponentsInChildren(Type type) => go.GetComponentsInChildren(type);
-        public T[] GetComponentsInChildren<T>() => go.GetComponentsInChildren<T>();
 
         public void SendMessage(string methodName) => go.SendMessage(methodName);
         public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
         public void SendMessage(string methodName, object value, SendMessageOptions options) => go.SendMessage(methodName, value, options);
-        public void BroadcastMessage(string methodName) => go.BroadcastMessage(methodName);
 
         public Rigidbody rigidbody => go.rigidbody;
         public Renderer renderer => go.renderer;
@@ -106,17 +97,10 @@ namespace UnityEngine
     {
         public bool useGUILayout = true;
 
-        public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time, -1);
-        public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.AddInvoke(this, methodName, time, repeatRate);
-        public void CancelInvoke() => Engine.CancelInvoke(this, null);
-        public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
+        public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Call(this, methodName, null));
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-        public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, methodName);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
 
         public static void print(object message) => Debug.Log(message);
     }
@@ -126,18 +110,12 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfFlag = true, keep, isAsset;
         public string tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
             Engine.Register(this);
             AddComponent<Transform>();
-        }
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (var t in components) AddComponent(t);
         }
 
         public Transform transform => (Transform)components[0];
@@ -154,11 +132,6 @@ namespace UnityEngine
             activeSelfFlag = value;
             if (activeInHierarchy != wasActive) Engine.ActivationChanged(this, !wasActive);
         }
-        public void SetActiveRecursively(bool value)
-        {
-            SetActive(value);
-            foreach (Transform child in transform) child.gameObject.SetActiveRecursively(value);
-        }
 
         public Component AddComponent(Type type)
         {
@@ -169,7 +142,6 @@ namespace UnityEngine
             return c;
         }
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-        public Component AddComponent(string className) => AddComponent(Engine.FindType(className));
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
@@ -178,18 +150,6 @@ namespace UnityEngine
             Type t = Engine.FindType(type);
             return t == null ? null : GetComponent(t);
         }
-        public Component[] GetComponents(Type type) => components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
-        public Component GetComponentInChildren(Type type) => GetComponentsInChildren(type).FirstOrDefault();
-        public T GetComponentInChildren<T>() => (T)(object)GetComponentInChildren(typeof(T));
-        public Component[] GetComponentsInChildren(Type type)
-        {
-            if (!activeInHierarchy && !destroyed) return new Component[0];
-            var list = new List<Component>(GetComponents(type));
-            foreach (Transform child in transform)
-                if (child.gameObject.activeInHierarchy) list.AddRange(child.gameObject.GetComponentsInChildren(type));
-            return list.ToArray();
-        }
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren(typeof(T)).Cast<T>().ToArray();
 
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
         public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
@@ -201,11 +161,6 @@ namespace UnityEngine
                     received = true;
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName)
-        {
-            SendMessage(methodName, null, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform child in transform) child.gameObject.BroadcastMessage(methodName);
         }
 
         public Rigidbody rigidbody => GetComponent<Rigidbody>();
@@ -242,10 +197,9 @@ namespace UnityEngine
     {
         internal readonly MonoBehaviour owner;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-        internal readonly string methodName;
         internal float waitUntil;
         internal bool done;
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); methodName = Engine.RoutineName(routine); }
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
     }
 
     public class YieldInstruction { }
@@ -254,6 +208,4 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForFixedUpdate : YieldInstruction { }
-    public class WaitForEndOfFrame : YieldInstruction { }
 }

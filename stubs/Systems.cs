@@ -37,10 +37,7 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
         public static float GetFloat(string key, float defaultValue = 0f) => values.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
         public static string GetString(string key, string defaultValue = "") => values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-        public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
-        public static void Save() { }
     }
 
     public enum KeyCode { None, Escape, Menu, C, F, R }
@@ -71,13 +68,13 @@ namespace UnityEngine
         }
     }
 
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
+    public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public static class Screen
     {
         public static int width = 800, height = 480;
-        public static int sleepTimeout = SleepTimeout.SystemSetting;
-        internal static void Reset() { width = 800; height = 480; sleepTimeout = SleepTimeout.SystemSetting; }
+        public static int sleepTimeout;
+        internal static void Reset() { width = 800; height = 480; sleepTimeout = 0; }
     }
 
     public static class Application
@@ -112,9 +109,8 @@ namespace UnityEngine
 
     public static class Handheld
     {
-        public static AndroidActivityIndicatorStyle activityIndicatorStyle { get; private set; } = AndroidActivityIndicatorStyle.DontShow;
         public static bool activityIndicatorShown { get; private set; }
-        public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style) => activityIndicatorStyle = style;
+        public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style) { }
         public static void StartActivityIndicator() => activityIndicatorShown = true;
     }
 
@@ -122,7 +118,6 @@ namespace UnityEngine
     {
         public static bool isDebugBuild;
         public static void Log(object message) => Engine.Log.Add(message?.ToString());
-        public static void LogWarning(object message) => Engine.Log.Add("Warning: " + message);
         public static void LogError(object message) => Engine.Log.Add("Error: " + message);
         public static void LogException(Exception e) => Engine.Log.Add("Exception: " + e);
     }

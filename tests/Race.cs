@@ -107,7 +107,7 @@ namespace Traki.Tests
         {
             var t = Engine.Prefab("tractor" + number);
             t.tag = "Player";
-            t.AddComponent<MeshRenderer>(); t.AddComponent<AudioSource>(); t.AddComponent<Rigidbody>(); t.AddComponent<BoxCollider>();
+            t.AddComponent<Renderer>(); t.AddComponent<AudioSource>(); t.AddComponent<Rigidbody>(); t.AddComponent<BoxCollider>();
             var c = t.AddComponent<new_traki_control>();
             c.textureoriginal = Enumerable.Range(0, 5).Select(i => Art("tractor" + number + "color" + i)).ToArray();
             c.textureroncs = Enumerable.Range(0, 5).Select(i => Art("tractor" + number + "wreck" + i)).ToArray();

@@ -228,7 +228,7 @@ namespace Traki.Tests
         public void ACarEnteringARouteWaypointDrivesToTheNextOne()
         {
             Player(new Vector3(0, 0, 20)).tag = "traktor";
-            var car = Make("car", null, "auto", false, typeof(BoxCollider), typeof(MeshRenderer), typeof(auto)).GetComponent<auto>();
+            var car = Make("car", null, "auto", false, typeof(BoxCollider), typeof(Renderer), typeof(auto)).GetComponent<auto>();
             car.alaptest = car.gameObject;
             car.gameObject.AddComponent<MeshFilter>();
             foreach (var part in new[] { "alapbalhatsokerek", "alapjobbhatsokerek", "alapjobbelsokerek", "alapbalelsokerek", "cipel" })
