@@ -340,10 +340,11 @@ namespace UnityEngine
         {
             if (map == null) return value;
             if (value is Object o && map.TryGetValue(o, out Object copy)) return copy;
-            if (value is Array a && !a.GetType().GetElementType().IsValueType)
+            if (value is Array a)
             {
                 var b = (Array)a.Clone();
-                for (int i = 0; i < b.Length; i++) b.SetValue(Remap(b.GetValue(i), map), i);
+                if (!a.GetType().GetElementType().IsValueType)
+                    for (int i = 0; i < b.Length; i++) b.SetValue(Remap(b.GetValue(i), map), i);
                 return b;
             }
             return value;
