@@ -71,7 +71,7 @@ namespace UnityEngine
             RunCoroutines();
             foreach (var b in Live()) if (b.started && Alive(b)) Send(b, "LateUpdate");
             GUI.BeginFrame();
-            foreach (var b in Live()) if (Alive(b)) Send(b, "OnGUI");
+            foreach (var b in Live()) if (b.started && Alive(b)) Send(b, "OnGUI");
             GUI.EndFrame();
             foreach (var d in destroys.Where(d => d.time <= Time.time).ToList()) { destroys.Remove(d); DestroyNow(d.obj); }
             if (pendingLevel != null) LoadNow();
