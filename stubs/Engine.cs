@@ -79,7 +79,7 @@ namespace UnityEngine
         }
 
         static List<Behaviour> Live() =>
-            Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Behaviour>().ToList();
+            Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList<Behaviour>();
         static bool Alive(Behaviour b) => !b.destroyed && b.enabled && b.go.activeInHierarchy;
 
         internal static void Register(GameObject go) => Objects.Add(go);

@@ -157,7 +157,7 @@ namespace UnityEngine
         {
             bool received = false;
             if (activeInHierarchy) foreach (var c in components.ToArray())
-                if (c is Behaviour b && !c.destroyed && b.enabled && Engine.Call(c, methodName, value == null ? null : new[] { value }, true) != Engine.NoReceiver)
+                if (c is MonoBehaviour b && !c.destroyed && b.enabled && Engine.Call(c, methodName, value == null ? null : new[] { value }, true) != Engine.NoReceiver)
                     received = true;
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
