@@ -268,7 +268,6 @@ namespace UnityEngine
             Application.loadedLevelName = level;
             Application.loadedLevel = Levels.IndexOf(level);
             LevelsLoaded.Add(level);
-            Time.timeSinceLevelLoad = 0;
             if (Builders.TryGetValue(level, out Action builder)) Build(builder);
         }
 

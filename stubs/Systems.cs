@@ -11,7 +11,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; } = 0.02f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get; set; } = 1f;
-        public static float timeSinceLevelLoad { get; internal set; }
         public static int frameCount { get; internal set; }
         /// <summary>Real seconds one frame of the host lasts.</summary>
         public static float frameStep = 0.02f;
@@ -21,9 +20,8 @@ namespace UnityEngine
             frameCount++;
             deltaTime = frameStep * timeScale;
             time += deltaTime;
-            timeSinceLevelLoad += deltaTime;
         }
-        internal static void Reset() { time = timeSinceLevelLoad = 0; frameCount = 0; timeScale = 1; deltaTime = fixedDeltaTime = frameStep = 0.02f; }
+        internal static void Reset() { time = 0; frameCount = 0; timeScale = 1; deltaTime = fixedDeltaTime = frameStep = 0.02f; }
     }
 
     public static class PlayerPrefs
