@@ -30,17 +30,31 @@ namespace Traki.Tests
         }
 
         [Fact]
-        public void AnOpponentsPickupSetsItsFlag()
+        public void TheTridentPickupFitsTheTridentToTheRearWheel()
+        {
+            PlayerPrefs.SetInt("hp", 100);
+            Race.Build();
+            var pickup = Pickup<extra_trident>();
+            Race.Enter(pickup, Race.Player);
+            Frames(1);
+            Assert.True(pickup == null);
+            Assert.Equal(Race.Control.wheelRLTrans, GameObject.Find("playervilla").transform.parent);
+            Assert.Equal(1, PlayerPrefs.GetInt("trident"));
+        }
+
+        [Fact]
+        public void AnOpponentUsesTheRocketAndTheMineItPicksUpOnce()
         {
             PlayerPrefs.SetInt("ellenfelekszama", 1);
             Race.Build();
             var opponent = GameObject.Find("ellenfel1");
             Race.Enter(Pickup<extra_rocket>(), opponent);
             Race.Enter(Pickup<extra_mine>(), opponent);
-            Frames(1);
-            Assert.True(opponent.GetComponent<enemi_traktors>().rocketing);
-            Assert.True(opponent.GetComponent<enemi_traktors>().mineing);
+            Frames(2);
             Assert.Null(GameObject.Find("pickup"));
+            Assert.InRange(GameObject.Find("rocket(Clone)").transform.position.z, 5, 6);
+            Assert.Equal(-5, GameObject.Find("mine(Clone)").transform.position.z);
+            Assert.Single(Object.FindObjectsOfType(typeof(pigrocket)));
         }
 
         [Fact]
@@ -141,6 +155,23 @@ namespace Traki.Tests
             Assert.Equal(90, Race.Control.health);
         }
 
+        [Theory]
+        [InlineData(4, 80, 100)]
+        [InlineData(6, 50, 50)]
+        public void RepairAndLightningWorkOncePerPickup(int powerup, int health, float opponentHealth)
+        {
+            PlayerPrefs.SetInt("ellenfelekszama", 1);
+            Holding(powerup);
+            Race.Control.health = 50;
+            for (int tap = 0; tap < 2; tap++)
+            {
+                Tap(GameObject.Find("powerupbutton"));
+                Seconds(1.1f);
+                Assert.Equal(health, Race.Control.health);
+                Assert.Equal(opponentHealth, GameObject.Find("ellenfel1").GetComponent<enemi_traktors>().health);
+            }
+        }
+
         [Fact]
         public void MinePoisonAndDiscButtonsDropOrReleaseTheirs()
         {
@@ -151,7 +182,8 @@ namespace Traki.Tests
                 mines = Make("minebutton", null, "minebutton", false, typeof(Joystick), typeof(minebutton));
                 mines.GetComponent<minebutton>().button = mines.GetComponent<Joystick>();
                 mines.GetComponent<minebutton>().mine = Engine.Prefab("mine").transform;
-                poison = Make("poisonbutton", null, "poisonbutton", false, typeof(poisonbutton));
+                poison = Make("poisonbutton", null, "poisonbutton", false, typeof(Joystick), typeof(poisonbutton));
+                poison.GetComponent<poisonbutton>().button = poison.GetComponent<Joystick>();
                 poison.GetComponent<poisonbutton>().mine = Engine.Prefab("poisoncrate").transform;
                 disc = Make("tarcsabutton", null, "tarcsabutton", true, typeof(Joystick), typeof(tarcsabutton));
                 tarcsa = Make("disc", null, "tarcsa", true, typeof(tarcsafollow));
@@ -166,9 +198,9 @@ namespace Traki.Tests
             Tap(mines, 1);
             Assert.False(mines.activeSelf);
 
-            Input.buttonsPressed.Add("Fire1");
-            Frames(1);
+            Tap(poison, 1);
             Assert.False(poison.activeSelf);
+            Tap(disc, 1);
             Assert.False(disc.activeSelf);
             Assert.Null(tarcsa.GetComponent<tarcsafollow>().target);
             Assert.NotNull(GameObject.Find("poisoncrate(Clone)"));

@@ -91,7 +91,10 @@ namespace Traki.Tests
             p.guitop = top.gameObject; p.guibottom = bottom.gameObject; p.guicontrols = controls.gameObject; p.loadingscreen = loading;
 
             for (int i = 1; i <= PlayerPrefs.GetInt("ellenfelekszama"); i++)
-                Make("ellenfel" + i, null, "ellenfel" + i, true, typeof(BoxCollider), typeof(enemi_traktors));
+            {
+                var opponent = Make("ellenfel" + i, null, "ellenfel" + i, true, typeof(BoxCollider), typeof(enemi_traktors)).GetComponent<enemi_traktors>();
+                opponent.rocket = button.rocket; opponent.mine = button.mine; opponent.poison = Engine.Prefab("poisoncrate").transform;
+            }
 
             var line = Make("finish", null, null, true, typeof(BoxCollider), typeof(finish)).GetComponent<finish>();
             line.hova = Make("waypoint1").transform;

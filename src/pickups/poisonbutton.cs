@@ -17,7 +17,7 @@ using UnityEngine;
         
         if(!honnan) {honnan=GameObject.FindWithTag("mineposition").transform;}
         
-        if (Input.GetButtonDown("Fire1")||Input.GetButtonDown("Fire2")||Input.GetButtonDown("Fire3")||Input.GetButtonDown("Jump"))
+        if (Input.GetButtonDown("Fire1")||Input.GetButtonDown("Fire2")||Input.GetButtonDown("Fire3")||Input.GetButtonDown("Jump")||button.tapCount >= 1 && ido>40)
         {
         ido=0;
             Instantiate(mine,honnan.position,honnan.rotation);

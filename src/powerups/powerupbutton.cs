@@ -75,6 +75,7 @@ using UnityEngine;
         PlayerPrefs.SetInt("activepowerup",0);
         guiTexture.texture=poweruptextures[0];
         powerupname.guiText.text=powerupnames[0];
+        gomb.enabled=false;
         }
         if(powerupnumber==5&&ammo>0)
         {
@@ -102,6 +103,7 @@ using UnityEngine;
         PlayerPrefs.SetInt("activepowerup",0);
         guiTexture.texture=poweruptextures[0];
         powerupname.guiText.text=powerupnames[0];        
+        gomb.enabled=false;
         }
         gomb.tapCount=0;
         timer=0;

@@ -23,6 +23,12 @@ public class extra_trident : MonoBehaviour {
             }
         }
     }
+    public virtual void OnTriggerEnter(Collider other) {
+        if (other.gameObject.CompareTag("Player")) {
+            GameObject.Find("Player").GetComponent<new_traki_control>().poweruptrident = true;
+            Destroy(this.gameObject);
+        }
+    }
     public virtual void Main() {
     }
 }
