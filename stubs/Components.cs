@@ -88,7 +88,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        /// <summary>Tests the colliders' world boxes (transform position, collider size); the nearest hit wins.</summary>
+        /// <summary>Tests the colliders' world boxes (transform position, collider size) but the one it starts in; the nearest hit wins.</summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
         {
             hit = default;
@@ -99,6 +99,7 @@ namespace UnityEngine
             {
                 if (!c.enabled || c is WheelCollider) continue;
                 Vector3 half = Vector3.Scale(c.size, c.transform.lossyScale) * 0.5f, center = c.transform.position;
+                if (Enumerable.Range(0, 3).All(i => Mathf.Abs(origin[i] - center[i]) < Mathf.Abs(half[i]))) continue;
                 float tmin = 0, tmax = best;
                 bool miss = false;
                 for (int i = 0; i < 3 && !miss; i++)

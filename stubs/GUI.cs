@@ -24,6 +24,9 @@ namespace UnityEngine
         public static IReadOnlyList<GUIControl> lastFrame = new List<GUIControl>();
         static List<GUIControl> drawing = new List<GUIControl>();
         static Vector2? click, nextClick;
+        static string typed;
+        /// <summary>The host types this text: the next TextField drawn returns it.</summary>
+        public static void Type(string text) => typed = text;
 
         /// <summary>The host clicks at a point of the screen (GUI coordinates) in the next frame.</summary>
         public static void ClickAt(Vector2 point) => nextClick = point;
@@ -49,7 +52,7 @@ namespace UnityEngine
 
         internal static void BeginFrame() { drawing = new List<GUIControl>(); click = nextClick; nextClick = null; }
         internal static void EndFrame() { lastFrame = drawing; click = null; }
-        internal static void Reset() { lastFrame = drawing = new List<GUIControl>(); click = nextClick = null; skin = null; color = contentColor = Color.white; }
+        internal static void Reset() { lastFrame = drawing = new List<GUIControl>(); click = nextClick = null; typed = null; skin = null; color = contentColor = Color.white; }
 
         static void Record(string kind, Rect rect, string text, Texture texture = null) =>
             drawing.Add(new GUIControl { kind = kind, rect = rect, text = text, texture = texture });
@@ -68,7 +71,7 @@ namespace UnityEngine
         public static void Box(Rect rect, string text) => Record("Box", rect, text);
         public static void Box(Rect rect, Texture image) => Record("Box", rect, image?.name, image);
         public static void DrawTexture(Rect rect, Texture image) => Record("Texture", rect, image?.name, image);
-        public static string TextField(Rect rect, string text) { Record("TextField", rect, text); return text; }
+        public static string TextField(Rect rect, string text) { text = typed ?? text; typed = null; Record("TextField", rect, text); return text; }
         public static float HorizontalSlider(Rect rect, float value, float left, float right)
         {
             Record("Slider", rect, value.ToString("0.##"));

@@ -30,12 +30,8 @@ namespace Traki.Tests
             Assert.Equal("level21", Application.loadedLevelName);
         }
 
-        [Theory]
-        [InlineData(1, 80f)]
-        [InlineData(0, 0f)]
-        public void FlycambuttonsSwitchesTheGrassOffOnlyWhenThePrefSaysOff(int grass, float distance)
+        static Terrain Flycam()
         {
-            PlayerPrefs.SetInt("grass", grass);
             Terrain terrain = null;
             Engine.Build(() =>
             {
@@ -45,10 +41,31 @@ namespace Traki.Tests
                 f.extrasscreen = Make("extras", null, null, true, typeof(GUITexture)).guiTexture;
                 f.tilthowto = Make("tilthowto", null, null, true, typeof(GUITexture)).guiTexture;
                 f.title = Make("title", null, null, true, typeof(GUITexture)).guiTexture;
+                f.bestlapgui = Make("bestlap", null, null, true, typeof(GUIText));
+                f.bestracegui = Make("bestrace", null, null, true, typeof(GUIText));
             });
             Frames(2);
-            Assert.Equal(distance, terrain.detailObjectDistance);
+            return terrain;
+        }
+
+        [Theory]
+        [InlineData(1, 80f)]
+        [InlineData(0, 0f)]
+        public void FlycambuttonsSwitchesTheGrassOffOnlyWhenThePrefSaysOff(int grass, float distance)
+        {
+            PlayerPrefs.SetInt("grass", grass);
+            Assert.Equal(distance, Flycam().detailObjectDistance);
             Assert.True(Shown("Begin"));
+        }
+
+        [Fact]
+        public void TheNameTypedOnTheTitleIsSavedOnBegin()
+        {
+            Flycam();
+            GUI.Type("Farmer Joe");
+            Frames(1);
+            Click("Begin");
+            Assert.Equal("Farmer Joe", PlayerPrefs.GetString("playersname"));
         }
     }
 

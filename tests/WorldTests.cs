@@ -295,10 +295,35 @@ namespace Traki.Tests
             Assert.True(Vector3.Distance(rotater.transform.forward, new Vector3(40, 5, 0).normalized) < 0.01f);
             Assert.Equal(30 - 40.31f / 4, rotater.projector.GetComponent<Projector>().farClipPlane, 1);
         }
+
+        [Theory]
+        [InlineData(1, true)]
+        [InlineData(0, false)]
+        public void AWheelOnTheGroundLeavesTyreTracksUnlessTheOptionIsOff(int tiretracks, bool marks)
+        {
+            PlayerPrefs.SetInt("tiretracks", tiretracks);
+            Make("ground", null, "Terrain", true, typeof(BoxCollider)).transform.position = new Vector3(0, -0.5f, 0);
+            var wheel = Place<tireskidmarks>("wheel", new Vector3(0, 0.3f, 0));
+            wheel.skidcoll = wheel.GetComponent<BoxCollider>();
+            wheel.skidmark = Engine.Prefab("skidmark").transform;
+            Seconds(0.5f);
+            Assert.Equal(marks, Clones("skidmark") > 0);
+        }
     }
 
     public class AmbientTests : World
     {
+        [Fact]
+        public void TheBlinkingTextGoesOutAndComesBack()
+        {
+            var blink = Make("blink", null, null, true, typeof(GUIText), typeof(villogoszoveg)).GetComponent<villogoszoveg>();
+            blink.szoveg = blink.guiText;
+            int turns = 0;
+            for (bool fel = blink.fel; Time.time < 6; Frames(1))
+                if (blink.fel != fel) { turns++; fel = blink.fel; }
+            Assert.True(turns >= 4, turns + " turns");
+        }
+
         [Fact]
         public void TheWindmillTurnsByItsSpeed()
         {

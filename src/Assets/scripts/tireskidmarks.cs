@@ -15,7 +15,7 @@ public class tireskidmarks : MonoBehaviour
 		if(kesleltet>=ido){} else {
 			
 			RaycastHit hit = new RaycastHit ();
-			if (Physics.Raycast (skidcoll.transform.position, -skidcoll.transform.up, out hit, 0.5f)) {
+			if (PlayerPrefs.GetInt("tiretracks") > 0.5f && Physics.Raycast (skidcoll.transform.position, -skidcoll.transform.up, out hit, 0.5f)) {
 				
 				Object.Instantiate(skidmark, transform.position + new Vector3(0, -0.1f, -0.5f), transform.rotation);
 				ido = 0;
