@@ -25,9 +25,9 @@ public class enemi_traktors : MonoBehaviour
 	// drives itself toward the next waypoint, the way the traffic car (auto) follows its hova
 	void Update ()
 	{
-		rocketing = Use(rocketing, rocket, 5);
-		mineing = Use(mineing, mine, -5);
-		poisoning = Use(poisoning, poison, -5);
+		Use(ref rocketing, rocket, 5);
+		Use(ref mineing, mine, -5);
+		Use(ref poisoning, poison, -5);
 		if (!target || health <= 0)
 		return;
 		thisTransform.position += thisTransform.forward * atlagspeed * Time.deltaTime;
@@ -35,10 +35,10 @@ public class enemi_traktors : MonoBehaviour
 	}
 
 	// a picked-up power-up is used once: a rocket ahead of itself, a mine or a poison crate behind, 5 m clear of its body
-	bool Use (bool picked, Transform prefab, float ahead)
+	void Use (ref bool picked, Transform prefab, float ahead)
 	{
 		if (picked)
 		Instantiate(prefab, thisTransform.position + thisTransform.forward * ahead, thisTransform.rotation);
-		return false;
+		picked = false;
 	}
 }
