@@ -533,11 +533,11 @@ public class select : UnityEngine.MonoBehaviour
     public virtual void Converttime()
     {
         lapminutes = UnityEngine.Mathf.Floor(bestlapido / 60);
-        lapseconds = bestlapido % 60;
-        lapfraction = (bestlapido * 100) % 100;
+        lapseconds = UnityEngine.Mathf.Floor(bestlapido % 60);
+        lapfraction = UnityEngine.Mathf.Floor((bestlapido * 100) % 100);
         raceminutes = UnityEngine.Mathf.Floor(bestraceido / 60);
-        raceseconds = bestraceido % 60;
-        racefraction = (bestraceido * 100) % 100;
+        raceseconds = UnityEngine.Mathf.Floor(bestraceido % 60);
+        racefraction = UnityEngine.Mathf.Floor((bestraceido * 100) % 100);
         bestlaptext = string.Format("{0:00}:{1:00}:{2:00}", lapminutes, lapseconds, lapfraction);
         bestracetext = string.Format("{0:00}:{1:00}:{2:00}", raceminutes, raceseconds, racefraction);
         bestracegui.guiText.text = (("Best Race Time: " + "<color=orange>") + bestracetext) + "</color>";

@@ -101,10 +101,11 @@ namespace Traki.Tests
         }
 
         [Theory]
-        [InlineData(new int[0], 1, 1, 1)]
-        [InlineData(new[] { 1 }, 2, 1, 0)]
-        [InlineData(new[] { 1, 12 }, 3, 0, 0)]
-        public void ThreeLapsFinishAndEarlierOpponentsPutThePlayerDown(int[] ahead, int place, int track, int prize)
+        [InlineData(new int[0], 1, 1, 1, 3)]
+        [InlineData(new[] { 1 }, 2, 1, 0, 3)]
+        [InlineData(new[] { 1, 12 }, 3, 0, 0, 3)]
+        [InlineData(new[] { 1 }, 2, 1, 0, 4)]
+        public void ThreeLapsFinishAndEarlierOpponentsPutThePlayerDown(int[] ahead, int place, int track, int prize, int crossings)
         {
             PlayerPrefs.SetInt("hp", 100);
             PlayerPrefs.SetInt("ellenfelekszama", 12);
@@ -113,7 +114,7 @@ namespace Traki.Tests
             Lap(line, 71);
             Assert.Equal("Laps:2/3", Text("laps"));
             foreach (int i in ahead)
-                for (int lap = 0; lap < 3; lap++) Race.Enter(line, GameObject.Find("ellenfel" + i));
+                for (int lap = 0; lap < crossings; lap++) Race.Enter(line, GameObject.Find("ellenfel" + i));
             Lap(line, 71);
             Assert.Equal("Laps:3/3", Text("laps"));
             Assert.False(GameObject.Find("eredmenyek").GetComponent<savehighscore>().enabled);
@@ -123,6 +124,7 @@ namespace Traki.Tests
             Assert.Equal(track, PlayerPrefs.GetInt("level12available"));
             Assert.Equal(prize, PlayerPrefs.GetInt("vehicle3unlocked"));
             Assert.Equal(0, Race.Control.topSpeed);
+            Assert.Equal(Race.Player.transform.position + new Vector3(0, 2, 0), GameObject.Find("centerforcam(Clone)").transform.position);
         }
 
         [Fact]
@@ -132,6 +134,8 @@ namespace Traki.Tests
             Race.Build();
             Lap(GameObject.Find("finish"), 30);
             Assert.Equal("Laps:1/3", Text("laps"));
+            Lap(GameObject.Find("finish"), 45);
+            Assert.Equal("Laps:2/3", Text("laps"));
         }
 
         [Fact]
@@ -188,6 +192,64 @@ namespace Traki.Tests
             Assert.Equal(200f, PlayerPrefs.GetFloat("race1highscore"));
             Assert.Equal("Lap Record: 01:00", Text("lapRecord"));
         }
+
+        [Fact]
+        public void AFirstRaceSetsTheRecords()
+        {
+            Finish(75, 72, 80);
+            Assert.Equal(72f, PlayerPrefs.GetFloat("race1lap"));
+            Assert.InRange(PlayerPrefs.GetFloat("race1highscore"), 226.9f, 227.1f);
+        }
+
+        [Fact]
+        public void LapsNotYetDrivenMakeNoRecord()
+        {
+            PlayerPrefs.SetFloat("race1lap", 90f);
+            PlayerPrefs.SetFloat("race1highscore", 360f);
+            Finish(75, 0, 0);
+            Assert.Equal(75f, PlayerPrefs.GetFloat("race1lap"));
+            Assert.Equal(360f, PlayerPrefs.GetFloat("race1highscore"));
+        }
+
+        [Fact]
+        public void TimesShowWholeSeconds()
+        {
+            PlayerPrefs.SetFloat("race1lap", 119.7f);
+            PlayerPrefs.SetFloat("race1highscore", 239.8f);
+            Race.Build();
+            GameObject.Find("ido").GetComponent<Korido>().currentTime = 59.976f;
+            Frames(1);
+            Assert.Equal("Lap Record: 01:59", Text("lapRecord"));
+            Assert.Equal("Race Record: 03:59", Text("raceRecord"));
+            Assert.Equal("00:59:99", Text("lap1"));
+        }
+
+        [Fact]
+        public void TheStopperTurnsOnlyWhenTapped()
+        {
+            Make("stopper", null, null, true, typeof(GUIText), typeof(stoppertimer));
+            var pad = Make("stopperbutton", null, null, true, typeof(Joystick), typeof(stopperbutton));
+            Frames(100);
+            Assert.False(pad.GetComponent<stopperbutton>().stoppergomb);
+            Tap(pad);
+            Assert.True(pad.GetComponent<stopperbutton>().stoppergomb);
+        }
+
+        [Fact]
+        public void TheFinishFlagSavesTheFirstRaceTime()
+        {
+            PlayerPrefs.SetInt("hp", 100);
+            PlayerPrefs.SetInt("raceselected", 1);
+            GameObject flag = null;
+            Race.Build(() =>
+            {
+                flag = Make("finishzaszlo", null, null, true, typeof(BoxCollider), typeof(finishzaszlo));
+                flag.GetComponent<finishzaszlo>().parade = Engine.Prefab("parade").transform;
+            });
+            Seconds(3);
+            Race.Enter(flag, Race.Player);
+            Assert.InRange(PlayerPrefs.GetFloat("race1highscore"), 2.9f, 3.1f);
+        }
     }
 
     public class ResultTests : Game
@@ -230,6 +292,18 @@ namespace Traki.Tests
             Assert.Equal(4, PlayerPrefs.GetInt("difficulty"));
             Assert.Contains("TapPPE1", Find<AD_Manager>("AD_Manager").calls);
             Assert.True(GameObject.Find("nextthing").activeSelf);
+            Seconds(1.1f);
+            Assert.Equal("selectingscreen", Application.loadedLevelName);
+        }
+
+        [Fact]
+        public void NextWithoutTheAdServiceStillUnlocksAndMovesOn()
+        {
+            FinishSecond();
+            Object.Destroy(GameObject.Find("AD_Manager"));
+            Frames(1);
+            Click("Next");
+            Assert.Equal(2, PlayerPrefs.GetInt("raceunlocked"));
             Seconds(1.1f);
             Assert.Equal("selectingscreen", Application.loadedLevelName);
         }

@@ -22,7 +22,7 @@ public class best_lap_time : MonoBehaviour
 	
 		 bestlap = PlayerPrefs.GetFloat(lapidok);
 		 minutes = Mathf.Floor(bestlap / 60);
-    	seconds = bestlap % 60;
+    	seconds = Mathf.Floor(bestlap % 60);
     fraction = (bestlap * 100) % 100;
     textfield.text = "Lap Record: " + string.Format("{0:00}:{1:00}", minutes, seconds);
 	}

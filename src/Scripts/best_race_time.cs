@@ -22,7 +22,7 @@ public class best_race_time : MonoBehaviour
 	
 		 osszido = PlayerPrefs.GetFloat(raceidok);
 		 minutes = Mathf.Floor(osszido / 60);
-    	seconds = osszido % 60;
+    	seconds = Mathf.Floor(osszido % 60);
     fraction = (osszido * 100) % 100;
     textfield.text = "Race Record: " + string.Format("{0:00}:{1:00}", minutes, seconds);
 	}

@@ -281,7 +281,9 @@ public class finish_esik : UnityEngine.MonoBehaviour
 			if (timer > 500)
 			{
 				timer = 0;
-				playerkor++;
+				Korido laps = (Korido)ido.GetComponent(typeof(Korido));
+				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+					playerkor++;
 				if ((playerkor == 1) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 <= 70))
 				{
 					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
@@ -301,7 +303,7 @@ public class finish_esik : UnityEngine.MonoBehaviour
 					tuz1.SetActive(true);
 					tuz2.SetActive(true);
 					tuz3.SetActive(true);
-					int a = UnityEngine.Random.Range(1,2);
+					float a = UnityEngine.Random.Range(1f,2f);
 					if (!(a >= 1.5f))
 					{
 						eso.SetActive(false);
@@ -335,47 +337,47 @@ public class finish_esik : UnityEngine.MonoBehaviour
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
-		if ((ellen1kor == 3 && ellen1racetime < playerracetime))
+		if ((ellen1kor >= 3 && ellen1racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen2kor == 3 && ellen2racetime < playerracetime))
+		if ((ellen2kor >= 3 && ellen2racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen3kor == 3 && ellen3racetime < playerracetime))
+		if ((ellen3kor >= 3 && ellen3racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen4kor == 3 && ellen4racetime < playerracetime))
+		if ((ellen4kor >= 3 && ellen4racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen5kor == 3 && ellen5racetime < playerracetime))
+		if ((ellen5kor >= 3 && ellen5racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen6kor == 3 && ellen6racetime < playerracetime))
+		if ((ellen6kor >= 3 && ellen6racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen7kor == 3 && ellen7racetime < playerracetime))
+		if ((ellen7kor >= 3 && ellen7racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen8kor == 3 && ellen8racetime < playerracetime))
+		if ((ellen8kor >= 3 && ellen8racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen9kor == 3 && ellen9racetime < playerracetime))
+		if ((ellen9kor >= 3 && ellen9racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen10kor == 3 && ellen10racetime < playerracetime))
+		if ((ellen10kor >= 3 && ellen10racetime < playerracetime))
 		{
 			Playerpos++;
 		}
-		if ((ellen11kor == 3 && ellen11racetime < playerracetime))
+		if ((ellen11kor >= 3 && ellen11racetime < playerracetime))
 		{
 			Playerpos++;
 		}
@@ -389,7 +391,7 @@ public class finish_esik : UnityEngine.MonoBehaviour
 			}
 		}
 		UnityEngine.Transform a = ((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(UnityEngine.Transform)));
-		UnityEngine.Transform h = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(centerforcam, (this.transform.position + new UnityEngine.Vector3(((float)0), 2f, ((float)0))), UnityEngine.Quaternion.identity));
+		UnityEngine.Transform h = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(centerforcam, (a.position + new UnityEngine.Vector3(((float)0), 2f, ((float)0))), UnityEngine.Quaternion.identity));
 		h.parent = a;
 		((UnityEngine.Behaviour)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
 		((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(UnityEngine.Transform))).parent = h;

@@ -253,7 +253,9 @@ public class finish_vulcan1 : MonoBehaviour
             if (timer > 500)
             {
                 timer = 0;
-                playerkor++;//uj
+                Korido laps = (Korido)ido.GetComponent(typeof(Korido));
+                if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+                    playerkor++;//uj
                 if (playerkor == 1 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 > 70)
                 {
                     ((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
@@ -301,37 +303,37 @@ public class finish_vulcan1 : MonoBehaviour
         ((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
 
         //Place Counter
-        if (ellen1kor == 3 && ellen1racetime < playerracetime)
+        if (ellen1kor >= 3 && ellen1racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen2kor == 3 && ellen2racetime < playerracetime)
+        if (ellen2kor >= 3 && ellen2racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen3kor == 3 && ellen3racetime < playerracetime)
+        if (ellen3kor >= 3 && ellen3racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen4kor == 3 && ellen4racetime < playerracetime)
+        if (ellen4kor >= 3 && ellen4racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen5kor == 3 && ellen5racetime < playerracetime)
+        if (ellen5kor >= 3 && ellen5racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen6kor == 3 && ellen6racetime < playerracetime)
+        if (ellen6kor >= 3 && ellen6racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen7kor == 3 && ellen7racetime < playerracetime)
+        if (ellen7kor >= 3 && ellen7racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen8kor == 3 && ellen8racetime < playerracetime)
+        if (ellen8kor >= 3 && ellen8racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen9kor == 3 && ellen9racetime < playerracetime)
+        if (ellen9kor >= 3 && ellen9racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen10kor == 3 && ellen10racetime < playerracetime)
+        if (ellen10kor >= 3 && ellen10racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
-        if (ellen11kor == 3 && ellen11racetime < playerracetime)
+        if (ellen11kor >= 3 && ellen11racetime < playerracetime)
             Playerpos = Playerpos + 1;
 
         //Award wins
@@ -344,7 +346,7 @@ public class finish_vulcan1 : MonoBehaviour
                 PlayerPrefs.SetInt(nyeremeny, 1);
         }
         Transform player = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
-        Transform vic = (Transform)Object.Instantiate(centerforcam, this.transform.position + new Vector3(0, 2, 0), Quaternion.identity);
+        Transform vic = (Transform)Object.Instantiate(centerforcam, player.position + new Vector3(0, 2, 0), Quaternion.identity);
         vic.parent = player;
 
         ((SmoothFollow)GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
@@ -427,15 +429,15 @@ public class finishzaszlo : MonoBehaviour
 
         //Calculation for the clock
         minutes = Mathf.Floor(currenttimenow / 60);
-        seconds = currenttimenow % 60;
-        fraction = (currenttimenow * 100) % 100;
+        seconds = Mathf.Floor(currenttimenow % 60);
+        fraction = Mathf.Floor((currenttimenow * 100) % 100);
         // Convert to String
         racetime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
         ((Korido)ido.GetComponent(typeof(Korido))).enabled = false;
 
    
 
-        if (currenttimenow < currenthighscore)
+        if (currenttimenow < currenthighscore || currenthighscore == 0)
             PlayerPrefs.SetFloat("race" + selectedrace + "highscore", currenttimenow);
         PlayerPrefs.SetInt("hp", healthpoints);
 

@@ -87,9 +87,9 @@ using UnityEngine;
         if(numberofthisrace==PlayerPrefs.GetInt("raceunlocked"))
         {
         PlayerPrefs.SetInt("raceunlocked",numberofthisrace+1);
-        if(numberofthisrace==1){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE1");}
-        if(numberofthisrace==2){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE2");}
-        if(numberofthisrace==3){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE3");}
+        if((numberofthisrace==1)&&(GameObject.Find("AD_Manager"))){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE1");}
+        if((numberofthisrace==2)&&(GameObject.Find("AD_Manager"))){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE2");}
+        if((numberofthisrace==3)&&(GameObject.Find("AD_Manager"))){GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("TapPPE3");}
         }
         
         

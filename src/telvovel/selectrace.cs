@@ -131,8 +131,8 @@ public class selectrace : MonoBehaviour {
 		bestraceido = PlayerPrefs.GetFloat("race" + selectedrace + "highscore");
 	
 		raceminutes = Mathf.Floor(bestraceido / 60);
-		raceseconds = bestraceido % 60;
-		racefraction = (bestraceido * 100) % 100;
+		raceseconds = Mathf.Floor(bestraceido % 60);
+		racefraction = Mathf.Floor((bestraceido * 100) % 100);
 	 
 		if (raceminutes == 6) bestracetext = string.Format("{0:00}:{1:00}:{2:00}",  " - ",  " - " , " - ");
 		else bestracetext = string.Format("{0:00}:{1:00}:{2:00}", raceminutes, raceseconds, racefraction);

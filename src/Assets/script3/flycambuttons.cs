@@ -512,11 +512,11 @@ public void  Trakiupdate (){
 	
 		public void Converttime (){
 			lapminutes = Mathf.Floor(bestlapido / 60);
-    		lapseconds = bestlapido % 60;
-			lapfraction = ((bestlapido * 100) % 100);
+    		lapseconds = Mathf.Floor(bestlapido % 60);
+			lapfraction = Mathf.Floor((bestlapido * 100) % 100);
 			raceminutes = Mathf.Floor(bestraceido / 60);
-    		raceseconds = bestraceido % 60;
-			racefraction = ((bestraceido * 100) % 100);
+    		raceseconds = Mathf.Floor(bestraceido % 60);
+			racefraction = Mathf.Floor((bestraceido * 100) % 100);
 			
 			bestlaptext = string.Format("{0:00}:{1:00}:{2:00}", lapminutes, lapseconds, lapfraction);
 			bestracetext = string.Format("{0:00}:{1:00}:{2:00}", raceminutes, raceseconds, racefraction);

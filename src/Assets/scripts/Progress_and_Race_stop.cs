@@ -299,7 +299,9 @@ public class finish : MonoBehaviour {
 			
 			if(timer> 500){
 				timer = 0;
-				playerkor++;
+				Korido laps = ido.GetComponent<Korido>();
+				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+					playerkor++;
 				if(playerkor ==1 && ido.GetComponent<Korido>().aktualiskoridolap1 >70){
 					korok.GetComponent<korszamlalo>().kor =2;
 					ido.GetComponent<Korido>().lap1 = false;
@@ -337,58 +339,58 @@ public class finish : MonoBehaviour {
 		eredmenyek.GetComponent<savehighscore>().korido2 = ido.GetComponent<Korido>().aktualiskoridolap2;
 		eredmenyek.GetComponent<savehighscore>().korido3 = ido.GetComponent<Korido>().aktualiskoridolap3;
 		eredmenyek.GetComponent<savehighscore>().osszido = ido.GetComponent<Korido>().currentTime;
-		if(ellen1kor == 3 && ellen1racetime <playerracetime){
+		if(ellen1kor >= 3 && ellen1racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen2kor == 3 && ellen2racetime <playerracetime){
+		if(ellen2kor >= 3 && ellen2racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen3kor == 3 && ellen3racetime <playerracetime){
+		if(ellen3kor >= 3 && ellen3racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen4kor == 3 && ellen4racetime <playerracetime){
+		if(ellen4kor >= 3 && ellen4racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen5kor == 3 && ellen5racetime <playerracetime){
+		if(ellen5kor >= 3 && ellen5racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen6kor == 3 && ellen6racetime <playerracetime){
+		if(ellen6kor >= 3 && ellen6racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen7kor == 3 && ellen7racetime <playerracetime){
+		if(ellen7kor >= 3 && ellen7racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen8kor == 3 && ellen8racetime <playerracetime){
+		if(ellen8kor >= 3 && ellen8racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen9kor == 3 && ellen9racetime <playerracetime){
+		if(ellen9kor >= 3 && ellen9racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen10kor == 3 && ellen10racetime <playerracetime){
+		if(ellen10kor >= 3 && ellen10racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen11kor == 3 && ellen11racetime <playerracetime){
+		if(ellen11kor >= 3 && ellen11racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen12kor == 3 && ellen12racetime <playerracetime){
+		if(ellen12kor >= 3 && ellen12racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen13kor == 3 && ellen13racetime <playerracetime){
+		if(ellen13kor >= 3 && ellen13racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen14kor == 3 && ellen14racetime <playerracetime){
+		if(ellen14kor >= 3 && ellen14racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen15kor == 3 && ellen15racetime <playerracetime){
+		if(ellen15kor >= 3 && ellen15racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen16kor == 3 && ellen16racetime <playerracetime){
+		if(ellen16kor >= 3 && ellen16racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen17kor == 3 && ellen17racetime <playerracetime){
+		if(ellen17kor >= 3 && ellen17racetime <playerracetime){
 			Playerpos++;
 		}
-		if(ellen18kor == 3 && ellen18racetime <playerracetime){
+		if(ellen18kor >= 3 && ellen18racetime <playerracetime){
 			Playerpos++;
 		}
 		finished.guiText.text = "Finished on "+Playerpos+" place";
@@ -399,7 +401,7 @@ public class finish : MonoBehaviour {
 			}
 		}
 		Transform haloka =GameObject.FindWithTag("Player").GetComponent<Transform>();
-		Transform halo = (Transform)Instantiate(centerforcam,transform.position+new Vector3(0,2,0),Quaternion.identity);
+		Transform halo = (Transform)Instantiate(centerforcam,haloka.position+new Vector3(0,2,0),Quaternion.identity);
 		halo.parent = haloka;
 		GameObject.FindWithTag("MainCamera").GetComponent<SmoothFollow>().enabled = false;
 		GameObject.FindWithTag("MainCamera").GetComponent<Transform>().parent = halo;

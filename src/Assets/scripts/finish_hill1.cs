@@ -264,7 +264,9 @@ public class finish_hill1 : MonoBehaviour
 			if (timer > 500)
 			{
 				timer = 0;
-				playerkor++;
+				Korido laps = (Korido)ido.GetComponent(typeof(Korido));
+				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+					playerkor++;
 				if (playerkor == 1 && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 <= 70f))
 				{
 					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
@@ -303,47 +305,47 @@ public class finish_hill1 : MonoBehaviour
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
-		if (ellen1kor == 3 && !(ellen1racetime >= playerracetime))
+		if (ellen1kor >= 3 && !(ellen1racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen2kor == 3 && !(ellen2racetime >= playerracetime))
+		if (ellen2kor >= 3 && !(ellen2racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen3kor == 3 && !(ellen3racetime >= playerracetime))
+		if (ellen3kor >= 3 && !(ellen3racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen4kor == 3 && !(ellen4racetime >= playerracetime))
+		if (ellen4kor >= 3 && !(ellen4racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen5kor == 3 && !(ellen5racetime >= playerracetime))
+		if (ellen5kor >= 3 && !(ellen5racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen6kor == 3 && !(ellen6racetime >= playerracetime))
+		if (ellen6kor >= 3 && !(ellen6racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen7kor == 3 && !(ellen7racetime >= playerracetime))
+		if (ellen7kor >= 3 && !(ellen7racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen8kor == 3 && !(ellen8racetime >= playerracetime))
+		if (ellen8kor >= 3 && !(ellen8racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen9kor == 3 && !(ellen9racetime >= playerracetime))
+		if (ellen9kor >= 3 && !(ellen9racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen10kor == 3 && !(ellen10racetime >= playerracetime))
+		if (ellen10kor >= 3 && !(ellen10racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen11kor == 3 && !(ellen11racetime >= playerracetime))
+		if (ellen11kor >= 3 && !(ellen11racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
@@ -357,7 +359,7 @@ public class finish_hill1 : MonoBehaviour
 			}
 		}
 		Transform transform = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
-		Transform transform2 = (Transform)UnityEngine.Object.Instantiate(centerforcam, this.transform.position + new Vector3(0, 2f, 0), Quaternion.identity);
+		Transform transform2 = (Transform)UnityEngine.Object.Instantiate(centerforcam, transform.position + new Vector3(0, 2f, 0), Quaternion.identity);
 		transform2.parent = transform;
 		((SmoothFollow)GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
 		((Transform)GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = transform2;

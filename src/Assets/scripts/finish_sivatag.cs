@@ -218,7 +218,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 			if (timer > 500)
 			{
 				timer = 0;
-				playerkor++;
+				Korido laps = (Korido) ido.GetComponent(typeof(Korido));
+				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+					playerkor++;
 				if (playerkor == 1)
 				{
 					if (!(((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap1 <= 70))
@@ -266,47 +268,47 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido) ido.GetComponent(typeof(Korido))).currentTime;
-		if (ellen1kor == 3 && !(ellen1racetime >= playerracetime))
+		if (ellen1kor >= 3 && !(ellen1racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen2kor == 3 && !(ellen2racetime >= playerracetime))
+		if (ellen2kor >= 3 && !(ellen2racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen3kor == 3 && !(ellen3racetime >= playerracetime))
+		if (ellen3kor >= 3 && !(ellen3racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen4kor == 3 && !(ellen4racetime >= playerracetime))
+		if (ellen4kor >= 3 && !(ellen4racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen5kor == 3 && !(ellen5racetime >= playerracetime))
+		if (ellen5kor >= 3 && !(ellen5racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen6kor == 3 && !(ellen6racetime >= playerracetime))
+		if (ellen6kor >= 3 && !(ellen6racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen7kor == 3 && !(ellen7racetime >= playerracetime))
+		if (ellen7kor >= 3 && !(ellen7racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen8kor == 3 && !(ellen8racetime >= playerracetime))
+		if (ellen8kor >= 3 && !(ellen8racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen9kor == 3 && !(ellen9racetime >= playerracetime))
+		if (ellen9kor >= 3 && !(ellen9racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen10kor == 3 && !(ellen10racetime >= playerracetime))
+		if (ellen10kor >= 3 && !(ellen10racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
-		if (ellen11kor == 3 && !(ellen11racetime >= playerracetime))
+		if (ellen11kor >= 3 && !(ellen11racetime >= playerracetime))
 		{
 			Playerpos++;
 		}
@@ -320,7 +322,7 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 			}
 		}
 		UnityEngine.Transform traki = (UnityEngine.Transform) UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(UnityEngine.Transform));
-		UnityEngine.Transform _centerforcam = (UnityEngine.Transform) UnityEngine.Object.Instantiate(centerforcam, this.transform.position + new UnityEngine.Vector3((float)0, 2f, (float)0), UnityEngine.Quaternion.identity);
+		UnityEngine.Transform _centerforcam = (UnityEngine.Transform) UnityEngine.Object.Instantiate(centerforcam, traki.position + new UnityEngine.Vector3((float)0, 2f, (float)0), UnityEngine.Quaternion.identity);
 		_centerforcam.parent = traki;
 		((SmoothFollow) UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
 		((UnityEngine.Transform) UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(UnityEngine.Transform))).parent = _centerforcam;

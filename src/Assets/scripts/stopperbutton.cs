@@ -30,7 +30,7 @@ public int kesobb2;
 	}
 	
 	void LateUpdate() {
-		pausebutton.tapCount = 1;
+		pausebutton.tapCount = 0;
 
 	}
 	

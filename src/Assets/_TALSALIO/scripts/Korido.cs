@@ -53,8 +53,8 @@ public class Korido : MonoBehaviour
 	public void UpdateTimerText()
 	{
 		   minutes = Mathf.Floor(currentTime / 60);
-		   seconds = currentTime % 60;
-		   fraction = (currentTime * 100) % 100;
+		   seconds = Mathf.Floor(currentTime % 60);
+		   fraction = Mathf.Floor((currentTime * 100) % 100);
 		   timeis = String.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 		if (lap1)
 	{
@@ -65,16 +65,16 @@ public class Korido : MonoBehaviour
 	{
 		   aktualiskoridolap2 = currentTime - aktualiskoridolap1;
 		   minutes2 = Mathf.Floor(aktualiskoridolap2 / 60);
-		   seconds2 = aktualiskoridolap2 % 60;
-		   fraction2 = (aktualiskoridolap2 * 100) % 100;
+		   seconds2 = Mathf.Floor(aktualiskoridolap2 % 60);
+		   fraction2 = Mathf.Floor((aktualiskoridolap2 * 100) % 100);
 		   idoscorelap2.guiText.text = String.Format("{0:00}:{1:00}:{2:00}", minutes2, seconds2, fraction2);
 	}
 		if (lap3)
 	{
 		   aktualiskoridolap3 = currentTime - aktualiskoridolap2 - aktualiskoridolap1;
 		   minutes3 = Mathf.Floor(aktualiskoridolap3 / 60);
-		   seconds3 = aktualiskoridolap3 % 60;
-		   fraction3 = (aktualiskoridolap3 * 100) % 100;
+		   seconds3 = Mathf.Floor(aktualiskoridolap3 % 60);
+		   fraction3 = Mathf.Floor((aktualiskoridolap3 * 100) % 100);
 		   idoscorelap3.guiText.text = String.Format("{0:00}:{1:00}:{2:00}", minutes3, seconds3, fraction3);
 	}
 	}

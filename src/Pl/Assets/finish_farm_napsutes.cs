@@ -272,7 +272,9 @@ public class finish_farm_napsutes : MonoBehaviour {
 			((new_traki_control) GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
 			if(timer>500){
 				timer =0;
-				playerkor ++;
+				Korido laps = (Korido)ido.GetComponent(typeof(Korido));
+				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
+					playerkor++;
 				if(playerkor == 1 && ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap1 > 70){
 					((korszamlalo) korok.GetComponent(typeof(korszamlalo))).kor = 2;
 					((Korido) ido.GetComponent(typeof(Korido))).lap1 = false;
@@ -307,24 +309,24 @@ public class finish_farm_napsutes : MonoBehaviour {
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
-		if (ellen1kor==3 && ellen1racetime < playerracetime) Playerpos++;
-		if (ellen2kor==3 && ellen2racetime < playerracetime) Playerpos++;
-		if (ellen3kor==3 && ellen3racetime < playerracetime) Playerpos++;
-		if (ellen4kor==3 && ellen4racetime < playerracetime) Playerpos++;
-		if (ellen5kor==3 && ellen5racetime < playerracetime) Playerpos++;
-		if (ellen6kor==3 && ellen6racetime < playerracetime) Playerpos++;
-		if (ellen7kor==3 && ellen7racetime < playerracetime) Playerpos++;
-		if (ellen8kor==3 && ellen8racetime < playerracetime) Playerpos++;
-		if (ellen9kor==3 && ellen9racetime < playerracetime) Playerpos++;
-		if (ellen10kor==3 && ellen10racetime < playerracetime) Playerpos++;
-		if (ellen11kor==3 && ellen11racetime < playerracetime) Playerpos++;
-		if (ellen12kor==3 && ellen12racetime < playerracetime) Playerpos++;
-		if (ellen13kor==3 && ellen13racetime < playerracetime) Playerpos++;
-		if (ellen14kor==3 && ellen14racetime < playerracetime) Playerpos++;
-		if (ellen15kor==3 && ellen15racetime < playerracetime) Playerpos++;
-		if (ellen16kor==3 && ellen16racetime < playerracetime) Playerpos++;
-		if (ellen17kor==3 && ellen17racetime < playerracetime) Playerpos++;
-		if (ellen18kor==3 && ellen18racetime < playerracetime) Playerpos++;
+		if (ellen1kor>=3 && ellen1racetime < playerracetime) Playerpos++;
+		if (ellen2kor>=3 && ellen2racetime < playerracetime) Playerpos++;
+		if (ellen3kor>=3 && ellen3racetime < playerracetime) Playerpos++;
+		if (ellen4kor>=3 && ellen4racetime < playerracetime) Playerpos++;
+		if (ellen5kor>=3 && ellen5racetime < playerracetime) Playerpos++;
+		if (ellen6kor>=3 && ellen6racetime < playerracetime) Playerpos++;
+		if (ellen7kor>=3 && ellen7racetime < playerracetime) Playerpos++;
+		if (ellen8kor>=3 && ellen8racetime < playerracetime) Playerpos++;
+		if (ellen9kor>=3 && ellen9racetime < playerracetime) Playerpos++;
+		if (ellen10kor>=3 && ellen10racetime < playerracetime) Playerpos++;
+		if (ellen11kor>=3 && ellen11racetime < playerracetime) Playerpos++;
+		if (ellen12kor>=3 && ellen12racetime < playerracetime) Playerpos++;
+		if (ellen13kor>=3 && ellen13racetime < playerracetime) Playerpos++;
+		if (ellen14kor>=3 && ellen14racetime < playerracetime) Playerpos++;
+		if (ellen15kor>=3 && ellen15racetime < playerracetime) Playerpos++;
+		if (ellen16kor>=3 && ellen16racetime < playerracetime) Playerpos++;
+		if (ellen17kor>=3 && ellen17racetime < playerracetime) Playerpos++;
+		if (ellen18kor>=3 && ellen18racetime < playerracetime) Playerpos++;
 		
 		finished.guiText.text="Finished on " + Playerpos +" place";
 		
@@ -342,7 +344,7 @@ public class finish_farm_napsutes : MonoBehaviour {
 
 		Transform target = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
 		Transform clone;
-		clone = (Transform) Instantiate(centerforcam, transform.position + new Vector3(0, 2, 0), Quaternion.identity);
+		clone = (Transform) Instantiate(centerforcam, target.position + new Vector3(0, 2, 0), Quaternion.identity);
 		clone.parent = target;
 		((SmoothFollow) GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
 		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = clone;
