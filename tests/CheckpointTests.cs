@@ -41,6 +41,29 @@ namespace Traki.Tests
         }
 
         [Fact]
+        public void ABranchIsChosenOnceAndTheMarkerShowsIt()
+        {
+            PlayerPrefs.SetInt("waypoints", 1);
+            GameObject fork = null;
+            Race.Build(() =>
+            {
+                fork = Make("fork", null, null, true, typeof(BoxCollider), typeof(checkpoint_elagazas));
+                var branches = fork.GetComponent<checkpoint_elagazas>();
+                branches.hova1 = Make("left").transform; branches.hova1.position = new Vector3(-50, 0, 50);
+                branches.hova2 = Make("right").transform; branches.hova2.position = new Vector3(50, 0, 50);
+                var marker = Engine.Prefab("marker"); marker.tag = "waypointmarker";
+                branches.waypointmarkerobject = marker.transform;
+            });
+            Race.Control.target = fork.transform;
+            Race.Enter(fork, Race.Player);
+            var chosen = Race.Control.target;
+            Assert.NotSame(fork.transform, chosen);
+            for (int i = 0; i < 20; i++) { Race.Enter(fork, Race.Player, "OnTriggerStay"); Frames(1); }
+            Assert.Same(chosen, Race.Control.target);
+            Assert.Equal(chosen.position, GameObject.FindWithTag("waypointmarker").transform.position);
+        }
+
+        [Fact]
         public void AStoppedOrWreckedOpponentStaysPut()
         {
             var target = new GameObject("target").transform;

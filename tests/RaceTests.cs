@@ -59,6 +59,59 @@ namespace Traki.Tests
             Frames(1);
             Assert.Equal(new Vector3(0, 1, 52), Race.Player.transform.position);
         }
+
+        [Fact]
+        public void ReverseShowsANegativeSpeedAndLeavingATriggerKeepsTheBoost()
+        {
+            Race.Build();
+            var c = Race.Control;
+            c.wheelRL.rpm = -100;
+            Frames(2);
+            Assert.Equal(-18, c.currentSpeed);
+            Assert.Equal("18 mph", Text("kmphgui"));
+
+            c.powerupspeed = true;
+            Frames(1);
+            Race.Player.SendMessage("OnTriggerExit");
+            Assert.Equal(80, c.topSpeed);
+            Race.Enter(Make("water", null, "viz"), Race.Player);
+            Race.Player.SendMessage("OnTriggerExit");
+            Assert.Equal(c.topSpeedtemp, c.topSpeed);
+        }
+
+        [Fact]
+        public void TheTiltCamerasKeepTheirHeightAndTilt()
+        {
+            Make("target", null, "playercamtargetfortilt");
+            var follow = Make("tiltfollow", null, null, true, typeof(tilctcamfortraki)).GetComponent<tilctcamfortraki>();
+            follow.height = 3;
+            var tilt = Make("tilt", null, null, true, typeof(tiltcam)).GetComponent<tiltcam>();
+            Input.acceleration = new Vector3(0, 0.5f, 0);
+            Frames(100);
+            Assert.InRange(follow.transform.position.y, 2.9f, 3.1f);
+            Assert.NotEqual(0, follow.tiltdamp);
+            Assert.NotEqual(0, tilt.tiltdamp);
+        }
+
+        [Fact]
+        public void TheKeyboardCarRevsPastItsTopGear()
+        {
+            var body = Make("car", null, null, true, typeof(Rigidbody), typeof(AudioSource));
+            var car = body.AddComponent<car>();
+            car.gearRatio = new[] { 20, 40, 60 };
+            car.backLightObject = Make("backlight", body.transform, null, true, typeof(Renderer));
+            WheelCollider Wheel(string name, out Transform mesh)
+            {
+                mesh = Make(name, body.transform).transform;
+                return Make(name + "collider", body.transform, null, true, typeof(WheelCollider)).GetComponent<WheelCollider>();
+            }
+            car.wheelFL = Wheel("FL", out car.wheelFLTrans); car.wheelFR = Wheel("FR", out car.wheelFRTrans);
+            car.wheelRL = Wheel("RL", out car.wheelRLTrans); car.wheelRR = Wheel("RR", out car.wheelRRTrans);
+            car.wheelRL.rpm = 400;
+            Frames(2);
+            Assert.Equal(72, car.currentSpeed);
+            Assert.True(body.audio.pitch > 2);
+        }
     }
 
     public class DamageTests : Game
@@ -84,6 +137,17 @@ namespace Traki.Tests
             Seconds(4.1f);
             Assert.True(Shown("Restart"));
             Assert.Null(GameObject.Find("guitop"));
+        }
+
+        [Fact]
+        public void AWreckStandingStillDiesToo()
+        {
+            PlayerPrefs.SetInt("hp", 100);
+            Race.Build();
+            Race.Control.health = 0;
+            Frames(2);
+            Assert.True(Race.Control.dead);
+            Assert.Equal(0, Race.Control.topSpeed);
         }
     }
 }

@@ -265,7 +265,7 @@ public class new_traki_control : MonoBehaviour
         Transform aggyuj = null;
         if (health < 1 && !dead)
         {
-            if (!(currentSpeed <= 0))
+            if (!(currentSpeed < 0))
             {
                 topSpeed = 0;
                 dead = !false;
@@ -295,7 +295,7 @@ public class new_traki_control : MonoBehaviour
             }
             if (dead)
             {
-                if (!(currentSpeed <= 0))
+                if (!(currentSpeed < 0))
                 {
                     topSpeed = 0;
                     maxReverseSpeed = 0;
@@ -475,6 +475,7 @@ public class new_traki_control : MonoBehaviour
 
     public virtual void OnTriggerExit()
     {
+        if (topSpeed == topSpeedinwater)
         topSpeed = topSpeedtemp;
         maxTorque = maxTorquetemp;
     }
@@ -488,12 +489,12 @@ public class new_traki_control : MonoBehaviour
     public virtual void Controle()
     {
         currentSpeed = 6f * wheelRL.radius * wheelRL.rpm * 60f / 1000f;
-        currentSpeed = Mathf.Abs(Mathf.Round(currentSpeed));
+        currentSpeed = Mathf.Round(currentSpeed);
         if (!dead)
         {
             Motorvoice.audio.pitch = 0.5f + ((Mathf.Abs(currentSpeed)) / topSpeed) * 2f;
         }
-        ((GUIText)kmphgui.GetComponent(typeof(GUIText))).text = Mathf.Floor(currentSpeed) + " mph";
+        ((GUIText)kmphgui.GetComponent(typeof(GUIText))).text = Mathf.Floor(Mathf.Abs(currentSpeed)) + " mph";
         if (!(currentSpeed >= topSpeed) && !(currentSpeed <= -maxReverseSpeed) && !braked)
         {
             if (gaz.tapCount > 0 && !(elore >= 1))

@@ -24,7 +24,7 @@ public class checkpoint_elagazas : MonoBehaviour {
     }
     }
 
-    public virtual void OnTriggerStay (Collider other) {
+    public virtual void OnTriggerEnter (Collider other) {
     valasztas = Random.Range(0,5);
     if(valasztas < 2.5) {
         hova = hova1;

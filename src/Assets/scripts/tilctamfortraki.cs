@@ -9,7 +9,7 @@ public class tilctcamfortraki : MonoBehaviour
 	public int height;
 	public float heightDamping = 5.0f;
 	public float rotationDamping = 5.0f;
-	public int tiltdamp;
+	public float tiltdamp;
 	public virtual void  Awake (){}
 	
 	public virtual void  LateUpdate (){
@@ -25,6 +25,7 @@ public class tilctcamfortraki : MonoBehaviour
 		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
 		transform.position = target.position;
 		transform.position -= currentRotation*Vector3.forward*distance;
+		transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
 		
 		
 		transform.LookAt(target);
@@ -35,6 +36,6 @@ public class tilctcamfortraki : MonoBehaviour
 		tiltedRotation.z = tiltret;
 		transform.rotation = tiltedRotation;
 		
-		tiltdamp = (int)transform.rotation.z;
+		tiltdamp = transform.rotation.z;
 	}
 }

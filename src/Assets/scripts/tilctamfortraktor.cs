@@ -6,7 +6,7 @@ public class tiltcam : MonoBehaviour
 {
 	public Transform target;
 	public float rotationDamping = 5.0f;
-	public int tiltdamp;
+	public float tiltdamp;
 	public virtual void  Awake (){}
 	
 	public virtual void  LateUpdate (){
@@ -22,7 +22,7 @@ public class tiltcam : MonoBehaviour
 		tiltedRotation.z = tiltret;
 		transform.rotation = tiltedRotation;
 		
-		tiltdamp = (int)transform.rotation.z;
+		tiltdamp = transform.rotation.z;
 		
 		
 	}

@@ -280,7 +280,7 @@ public class car : MonoBehaviour
 	public virtual void EngineSound()
 	{
 		int num = 0;
-		while (num < this.gearRatio.Length)
+		while (num < this.gearRatio.Length - 1)
 		{
 			if (!(this.gearRatio[num] <= this.currentSpeed))
 			{
