@@ -66,18 +66,18 @@ public class shadowrotater_62 : MonoBehaviour {
 		// should never occur LOL
 
 		// NEW STUFF
-		feny1 = GameObject.FindWithTag("terepefeny1").transform;
-		feny2 = GameObject.FindWithTag("terepefeny2").transform;
-		feny3 = GameObject.FindWithTag("terepefeny3").transform;
-		feny4 = GameObject.FindWithTag("terepefeny4").transform;
-		feny5 = GameObject.FindWithTag("terepefeny5").transform;
-		feny6 = GameObject.FindWithTag("terepefeny6").transform;
-		feny7 = GameObject.FindWithTag("terepefeny7").transform;
-		feny8 = GameObject.FindWithTag("terepefeny8").transform;
-		feny9 = GameObject.FindWithTag("terepefeny9").transform;
-		feny10 = GameObject.FindWithTag("terepefeny10").transform;
-		feny11 = GameObject.FindWithTag("terepefeny11").transform;
-		feny12 = GameObject.FindWithTag("terepefeny12").transform;
+		feny1 = GameObject.FindWithTag("terepefeny1")?.transform;
+		feny2 = GameObject.FindWithTag("terepefeny2")?.transform;
+		feny3 = GameObject.FindWithTag("terepefeny3")?.transform;
+		feny4 = GameObject.FindWithTag("terepefeny4")?.transform;
+		feny5 = GameObject.FindWithTag("terepefeny5")?.transform;
+		feny6 = GameObject.FindWithTag("terepefeny6")?.transform;
+		feny7 = GameObject.FindWithTag("terepefeny7")?.transform;
+		feny8 = GameObject.FindWithTag("terepefeny8")?.transform;
+		feny9 = GameObject.FindWithTag("terepefeny9")?.transform;
+		feny10 = GameObject.FindWithTag("terepefeny10")?.transform;
+		feny11 = GameObject.FindWithTag("terepefeny11")?.transform;
+		feny12 = GameObject.FindWithTag("terepefeny12")?.transform;
 		feny13 = GameObject.FindWithTag("nap").transform;
 	}
 

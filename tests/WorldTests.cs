@@ -137,6 +137,41 @@ namespace Traki.Tests
         }
 
         [Fact]
+        public void AnIdleRabbitKeepsItsChosenAnimationAndSitsOnTheGround()
+        {
+            Random.InitState(1);
+            Player(new Vector3(20, 0, 0)).tag = "traktor";
+            var rabbit = Make("rabbit", null, null, false, typeof(nyuszi)).GetComponent<nyuszi>();
+            rabbit.ai = Animated("rabbitbody", rabbit.transform);
+            rabbit.gameObject.SetActive(true);
+            int earFrames = 0;
+            for (int i = 0; i < 1500; i++) { Frames(1); if (rabbit.ai.animation.IsPlaying("fulek")) earFrames++; }
+            Assert.True(earFrames > 50, earFrames + " frames");
+
+            Make("ground", null, "Terrain", true, typeof(BoxCollider)).transform.position = new Vector3(0, -0.5f, 0);
+            var hare = Place<nyuszi2>("hare", new Vector3(0, 0.8f, 0));
+            hare.skidcoll = hare.GetComponent<BoxCollider>();
+            Frames(2);
+            Assert.Equal(0, hare.transform.position.y, 3);
+        }
+
+        [Fact]
+        public void AChickenLeftBehindStandsAgain()
+        {
+            PlayerPrefs.SetInt("sfx", 1);
+            var player = Player(new Vector3(5, 0, 0));
+            var chicken = Make("chicken", null, null, false, typeof(csirke2)).GetComponent<csirke2>();
+            chicken.csirke = Animated("chickenbody", chicken.transform);
+            chicken.nema = false;
+            chicken.gameObject.SetActive(true);
+            Frames(2);
+            Assert.True(chicken.csirke.animation.IsPlaying("fut"));
+            player.transform.position = new Vector3(40, 0, 0);
+            Frames(1);
+            Assert.True(chicken.csirke.animation.IsPlaying("all"));
+        }
+
+        [Fact]
         public void GreysReachingTheUfoAreSeatedAndItLeavesWithAllThree()
         {
             Player(new Vector3(0, 0, 100));
@@ -218,16 +253,16 @@ namespace Traki.Tests
             var storm = Place<wakeup_storm>("stormtrigger");
             storm.vihar = Make("storm", null, null, false);
             Race.Hit(storm.gameObject, Make("rock"));
+            Assert.False(storm.vihar.activeSelf);
+            Race.Hit(storm.gameObject, GameObject.Find("Player"));
             Assert.True(storm.vihar.activeSelf);
         }
     }
 
     public class TrafficTests : World
     {
-        [Fact]
-        public void ACarEnteringARouteWaypointDrivesToTheNextOne()
+        static auto Car()
         {
-            Player(new Vector3(0, 0, 20)).tag = "traktor";
             var car = Make("car", null, "auto", false, typeof(BoxCollider), typeof(Renderer), typeof(auto)).GetComponent<auto>();
             car.alaptest = car.gameObject;
             car.gameObject.AddComponent<MeshFilter>();
@@ -235,6 +270,14 @@ namespace Traki.Tests
                 typeof(auto).GetField(part).SetValue(car, Make(part, car.transform, null, true, typeof(MeshFilter)));
             car.hatsokerek = car.alapbalhatsokerek.transform; car.elsosokerek = car.alapbalelsokerek.transform;
             car.gameObject.SetActive(true);
+            return car;
+        }
+
+        [Fact]
+        public void ACarEnteringARouteWaypointDrivesToTheNextOne()
+        {
+            Player(new Vector3(0, 0, 20)).tag = "traktor";
+            var car = Car();
             var next = Make("waypoint2");
             next.transform.position = new Vector3(50, 0, 0);
             var route = Place<utvonal>("waypoint1");
@@ -248,6 +291,37 @@ namespace Traki.Tests
             float before = Vector3.Distance(car.transform.position, next.transform.position);
             Seconds(10);
             Assert.True(Vector3.Distance(car.transform.position, next.transform.position) < before - 20);
+        }
+
+        [Fact]
+        public void AForkAlwaysSendsTheCarOnWithAnyOffsetAndATractorGoneIsForgotten()
+        {
+            Random.InitState(5);
+            var tractor = Player();
+            tractor.tag = "traktor";
+            var car = Car();
+            car.hova = Make("waypoint").transform;
+            var route = Place<utvonal>("fork");
+            route.hova2 = Make("right").transform;
+            route.gameObject.SendMessage("Awake");
+            var offsets = new System.Collections.Generic.HashSet<float>();
+            for (int i = 0; i < 100; i++)
+            {
+                car.ittvoltam = null;
+                Race.Enter(route.gameObject, car.gameObject);
+                Assert.Same(route.transform, car.ittvoltam);
+                offsets.Add(car.veletlen.x);
+            }
+            Assert.Equal(new float[] { -1, 0, 1 }, offsets.OrderBy(x => x));
+
+            var crate = Place<rigidbodylod>("crate");
+            Make("box", null, null, true, typeof(tok), typeof(torol_tavolit), typeof(crate_breaked));
+            Frames(1);
+            Object.Destroy(tractor);
+            Frames(2);
+            Player(new Vector3(5, 0, 0)).tag = "traktor";
+            Frames(2);
+            Assert.Equal(new Vector3(5, 0, 0), car.targetedplayer.position);
         }
     }
 
@@ -271,6 +345,44 @@ namespace Traki.Tests
             cam.transform.position = new Vector3(0, 0, 10);
             Frames(1);
             Assert.Same(near, house.alaptest.GetComponent<MeshFilter>().mesh);
+        }
+
+        [Fact]
+        public void ASecondFarObjectSwapsItsMeshToo()
+        {
+            var cam = Make("Main Camera", null, "MainCamera");
+            var barn = Make("barn", null, null, false, typeof(LOD2)).GetComponent<LOD2>();
+            var far2 = new Mesh { name = "far2" };
+            barn.alaptest = Make("body", barn.transform);
+            barn.tavolitest = Make("far", barn.transform, null, true, typeof(MeshFilter));
+            barn.tavolitest2 = Make("far2", barn.transform, null, true, typeof(MeshFilter));
+            barn.tavolitest2.GetComponent<MeshFilter>().mesh = far2;
+            barn.ures = new Mesh { name = "empty" };
+            barn.gameObject.SetActive(true);
+            Frames(2);
+            cam.transform.position = new Vector3(0, 0, 100);
+            Frames(1);
+            Assert.Same(barn.ures, barn.tavolitest2.GetComponent<MeshFilter>().mesh);
+            cam.transform.position = new Vector3(0, 0, 40);
+            Frames(1);
+            Assert.Same(far2, barn.tavolitest2.GetComponent<MeshFilter>().mesh);
+        }
+
+        [Fact]
+        public void AStuckPartSitsStraightOnTheTractorAndAShadowNeedsNoStreetLights()
+        {
+            Make("tractor", null, "traktor");
+            Assert.Equal(Quaternion.identity, Make("part", null, null, true, typeof(ragad)).transform.localRotation);
+
+            PlayerPrefs.SetInt("trakishadows", 1);
+            Make("Main Camera", null, "MainCamera");
+            Make("sun", null, "nap").transform.position = new Vector3(0, 500, 0);
+            var rotater = Make("shadow", null, null, false, typeof(shadowrotater_62)).GetComponent<shadowrotater_62>();
+            rotater.arnyek = Make("shadowimage", rotater.transform);
+            rotater.projector = Make("projector", rotater.transform, null, true, typeof(Projector));
+            rotater.gameObject.SetActive(true);
+            Frames(2);
+            Assert.Equal("sun", rotater.closestlight.name);
         }
 
         [Fact]
@@ -322,6 +434,31 @@ namespace Traki.Tests
             for (bool fel = blink.fel; Time.time < 6; Frames(1))
                 if (blink.fel != fel) { turns++; fel = blink.fel; }
             Assert.True(turns >= 4, turns + " turns");
+        }
+
+        [Fact]
+        public void TheRotorTurnsByTimeAndTheBloodGoesWhenFaded()
+        {
+            var rotor = Make("rotor", null, null, true, typeof(Rotaterotor1)).GetComponent<Rotaterotor1>();
+            rotor.rotateSpeed = 50;
+            var blood = Make("blood", null, null, true, typeof(Renderer), typeof(blood2));
+            Frames(10);
+            Assert.Equal(10f, rotor.transform.localEulerAngles.y, 1);
+            Seconds(13);
+            Assert.Null(GameObject.Find("blood"));
+        }
+
+        [Fact]
+        public void TheLogoRisesThenFadesOut()
+        {
+            var logo = Make("logo", null, null, true, typeof(Renderer), typeof(logodisappear)).GetComponent<logodisappear>();
+            logo.magam = logo.gameObject;
+            logo.speed = 1; logo.starttime = 0; logo.midtime = 1; logo.endtime = 10;
+            Seconds(1);
+            float alpha = logo.renderer.material.color.a;
+            Seconds(1);
+            Assert.True(logo.renderer.material.color.a < alpha - 0.9f);
+            Assert.InRange(logo.transform.position.y, 1.9f, 2.1f);
         }
 
         [Fact]

@@ -5,6 +5,6 @@ public class wakeup_storm : MonoBehaviour {
 	public GameObject vihar;
 	
 	public void OnCollisionEnter(Collision collision){
-		if(GameObject.FindWithTag("Player"))vihar.SetActive(true);
+		if(collision.gameObject.CompareTag("Player"))vihar.SetActive(true);
 	}
 }

@@ -11,6 +11,6 @@ public class Rotaterotor1 : MonoBehaviour
 	}
 
 public virtual void  Update (){
- thisTransform.Rotate(0, rotateSpeed, 0);
+ thisTransform.Rotate(0, rotateSpeed * Time.deltaTime, 0);
 	}
 }

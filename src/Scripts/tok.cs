@@ -24,7 +24,7 @@ public class tok : MonoBehaviour
 	}
 	
 	public virtual void  Update (){
-	if (megvanatraki){
+	if (megvanatraki && traktor){
 		float distance = (traktor.position - myTransform.position).magnitude;
 		if (distance>tavol && fizika == true) {
 			Destroy (rigidbody);fizika = false;}

@@ -24,7 +24,7 @@ public class tok_darabok : MonoBehaviour
 	
 	//destroy if too far away from the tracker variable (e.g. player)
 	public virtual void  Update (){
-		if(megvanatraki){
+		if(megvanatraki && traktor){
 		 distance = (int)(traktor.position - myTransform.position).magnitude;
 		if (distance > tavol)
 			Destroy (gameObject);}

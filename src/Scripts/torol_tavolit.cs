@@ -24,7 +24,7 @@ public class torol_tavolit : MonoBehaviour
 	
 	//destroy if too far away from the tracker variable (e.g. player)
 	public virtual void  Update (){
-		if(megvanatraki){
+		if(megvanatraki && traktor){
 		 distance = (int)(traktor.position - myTransform.position).magnitude;
 		if (distance > tavol)
 			Destroy (gameObject);}

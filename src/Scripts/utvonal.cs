@@ -15,11 +15,11 @@ public class utvonal : MonoBehaviour
  if(hova2) elagazas = true;
 	}
 	public virtual void  OnTriggerEnter ( Collider other  ){
-veletlen = new Vector3((int)Random.Range(-1, 1),(int)0,(int)0);
+veletlen = new Vector3((int)Random.Range(-1, 2),(int)0,(int)0);
 	int esely; 
 	if(elagazas) esely = Random.Range(0, 10); else esely = 10;
 		if(other.gameObject.CompareTag("auto")){
-			if (esely > 5)
+			if (esely >= 5)
 			   if(((auto) other.gameObject.GetComponent(typeof(auto))).ittvoltam == hova)
 			{((auto) other.gameObject.GetComponent(typeof(auto))).hova = hova_visszafele;
 			((auto) other.gameObject.GetComponent(typeof(auto))).ittvoltam = thisTransform;

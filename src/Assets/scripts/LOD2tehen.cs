@@ -22,7 +22,7 @@ public class LOD2tehen : MonoBehaviour
 	{
 		myTransform = GetComponent<Transform>();		
 		LODfargeometrytemp = tavolitest.GetComponent<MeshFilter>().mesh;
-		if (LODfargeometrytemp2)
+		if (tavolitest2)
 		LODfargeometrytemp2 = tavolitest2.GetComponent<MeshFilter>().mesh;
 	}
 	

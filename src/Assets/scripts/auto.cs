@@ -74,7 +74,7 @@ public class auto : MonoBehaviour
 	
 	void Update ()
 	{
-		if (megvanatraki)
+		if (megvanatraki && targetedplayer)
 		{
 		float distan = (targetedplayer.position - thisTransform.position).magnitude;		
 		if (distan < kozeli)
@@ -130,7 +130,7 @@ public class auto : MonoBehaviour
 	
 	void LateUpdate()
 	{
-		if (!megvanatraki)
+		if (!megvanatraki || !targetedplayer)
 		{
 		if (GameObject.FindWithTag("traktor"))
 		{

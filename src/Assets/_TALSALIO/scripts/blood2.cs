@@ -12,6 +12,6 @@ public class blood2 : MonoBehaviour
 		szin.a -= 0.08f * Time.deltaTime;
 		renderer.material.color = szin;
 		if(renderer.material.color.a < 0.01f)
-			Destroy(this);
+			Destroy(gameObject);
 	}
 }

@@ -21,7 +21,7 @@ public class rigidbodylod : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (megvanatraki) {
+		if (megvanatraki && traktor) {
 			float distance = (traktor.position - myTransform.position).magnitude;
 			if (distance > tavol) {
 				if (fizika) {

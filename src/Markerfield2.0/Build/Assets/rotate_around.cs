@@ -10,6 +10,6 @@ public class rotate_around : MonoBehaviour {
 	}
 	
 	void Update () {
-		thisTransform.Rotate(0, rotateSpeed, 0);
+		thisTransform.Rotate(0, rotateSpeed * Time.deltaTime, 0);
 	}
 }

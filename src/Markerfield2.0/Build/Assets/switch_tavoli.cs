@@ -17,7 +17,7 @@ public class switch_tavoli : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (megvanatraki) {
+		if (megvanatraki && traktor) {
 			distance = (int)((traktor.position - myTransform.position).magnitude);
 			if (distance > tavol) {
 				Destroy(transform.gameObject);

@@ -20,7 +20,7 @@ public class crate_breaked : MonoBehaviour
 
     public virtual void Update()
     {
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             float distance = (traktor.position - myTransform.position).magnitude;
             if (distance > tavol)

@@ -71,7 +71,7 @@ public class csirke2 : MonoBehaviour
                 }
                 if (distance > tavol && chasing) {
                     chasing = false;
-                    if (distance < tavol && nema == false) {
+                    if (nema == false) {
                         csirke.animation.Play("all");					
                         csirke.audio.clip = kot;
                         csirke.audio.loop = false;

@@ -34,7 +34,7 @@ public class faronkok : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             distance = (traktor.position - myTransform.position).magnitude;
 

@@ -25,7 +25,7 @@ public class felho : MonoBehaviour
     public virtual void Update()
     {
         timer += Time.deltaTime;
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             float newPosition = Mathf.SmoothDamp(myTransform.position.x, traktor.position.x, ref velocity.x, smoothTime);
             myTransform.position = new Vector3(newPosition, myTransform.position.y, myTransform.position.z);

@@ -31,7 +31,7 @@ public class greys : MonoBehaviour
 
     public virtual void Update()
     {
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             timer += Time.deltaTime;
             float distance = (traktor.position - myTransform.position).magnitude;

@@ -27,7 +27,7 @@ public class madarijeszto_hit : MonoBehaviour
 
     public virtual void Update()
     {
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             float distance = (traktor.position - myTransform.position).magnitude;
 

@@ -38,7 +38,7 @@ public class nyuszi : MonoBehaviour
 
     public virtual void Update()
     {
-        if (megvanatraki)
+        if (megvanatraki && traktor)
         {
             timer += Time.deltaTime;
             float distance = (traktor.position - myTransform.position).magnitude;
@@ -63,7 +63,7 @@ public class nyuszi : MonoBehaviour
                 chasing = true;
                 ai.animation.Play("fut");
             }
-            if (distance > kozel && !chasing)
+            if (distance > kozel && !chasing && !ai.animation.isPlaying)
             {
                 chasing = false;
                 ai.animation.Play("felnez");

@@ -10,7 +10,7 @@ public class nyuszi2 : MonoBehaviour
 
         if (Physics.Raycast(skidcoll.transform.position, -skidcoll.transform.up, out wheelHit, 1.5F))
         {
-            transform.localPosition = new Vector3(transform.localPosition.x, wheelHit.transform.localPosition.y, transform.localPosition.z);
+            transform.position = new Vector3(transform.position.x, wheelHit.point.y, transform.position.z);
         }
 
     }

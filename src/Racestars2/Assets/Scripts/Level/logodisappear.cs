@@ -38,7 +38,7 @@ public class logodisappear : MonoBehaviour
 	public virtual void Update()
 	{
 		ido += Time.deltaTime;
-		if (!(ido <= starttime))
+		if (!(ido <= starttime) && ido <= midtime)
 		{
 			this.thisTransform.position = this.thisTransform.position + this.thisTransform.up * this.speed * Time.deltaTime;
 			float a;
