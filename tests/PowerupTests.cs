@@ -78,6 +78,25 @@ namespace Traki.Tests
         }
 
         [Fact]
+        public void LightningAimedAtAGoneOpponentStillGoes()
+        {
+            PlayerPrefs.SetInt("ellenfelekszama", 2);
+            Race.Build();
+            Object.Destroy(GameObject.Find("ellenfel2"));
+            Random.InitState(1);
+            for (int i = 0; i < 5; i++)
+            {
+                var bolt = Pickup<extra_lightning>("lightning").GetComponent<extra_lightning>();
+                bolt.villam = Engine.Prefab("villam");
+                bolt.magam = bolt.gameObject;
+                Frames(1);
+                Race.Enter(bolt.gameObject, GameObject.Find("ellenfel1"));
+                Frames(1);
+            }
+            Assert.Null(GameObject.Find("lightning"));
+        }
+
+        [Fact]
         public void APickupLeftAloneShrinksAndGoes()
         {
             var pickup = Pickup<extra_speed>();
@@ -233,11 +252,13 @@ namespace Traki.Tests
             Random.InitState(3);
             Race.Enter(pickup.gameObject, Race.Player);
             int n = pickup.number;
+            Frames(1);
+            Race.Enter(pickup.gameObject, Race.Player);
             Assert.Equal(1, PlayerPrefs.GetInt("pimp" + n + "unlocked"));
             Assert.Equal("Pimp " + n + " unlocked!", Text("messagetext"));
             Assert.Contains("PimpUnlocked Pimp " + n, Find<TR_Manager>("TR_Manager").calls);
             Seconds(6.1f);
-            Assert.Contains("ShowAdmob", Find<AD_Manager>("AD_Manager").calls);
+            Assert.Single(Find<AD_Manager>("AD_Manager").calls, "ShowAdmob");
             Seconds(4);
             Assert.True(pickup == null);
         }
@@ -251,6 +272,8 @@ namespace Traki.Tests
             PlayerPrefs.SetInt("raceunlocked", raceunlocked);
             Race.Build();
             var pickup = Make("vehicleunlocker", null, null, true, typeof(BoxCollider), typeof(extra_unlockvehicle));
+            Frames(1);
+            Race.Enter(pickup, Race.Player);
             Frames(1);
             Race.Enter(pickup, Race.Player);
             Assert.Equal(1, PlayerPrefs.GetInt("vehicle" + vehicle + "unlocked"));
@@ -311,6 +334,16 @@ namespace Traki.Tests
             Assert.Null(GameObject.Find("crate(Clone)"));
             Assert.NotNull(GameObject.Find("pickup_" + expected + "(Clone)"));
         }
+
+        [Fact]
+        public void EveryKindOfDropGetsExactlyItsWeight()
+        {
+            Random.InitState(2);
+            var crates = Enumerable.Range(0, 400).Select(i => Make("crate" + i, null, null, true, typeof(powerupbomba)).GetComponent<powerupbomba>()).ToList();
+            Frames(1);
+            Assert.Equal(1, crates.Min(c => c.veletlen));
+            Assert.Equal(crates[0].maxaranyszam, crates.Max(c => c.veletlen));
+        }
     }
 
     public class QuestionBoxTests : Game
@@ -342,9 +375,10 @@ namespace Traki.Tests
             int chosen = 0;
             for (int sum = weights[0]; chosen < 9 && v > sum; sum += weights[++chosen]) { }
             Race.Enter(box.gameObject, Make("wheel", null, "carparts"));
+            Race.Enter(box.gameObject, Make("body", null, "carparts"));
             Frames(1);
             Assert.True(box == null);
-            Assert.NotNull(GameObject.Find("notice_" + kinds[chosen] + "(Clone)"));
+            Assert.Equal(1, Object.FindObjectsOfType(typeof(Transform)).Count(t => t.name == "notice_" + kinds[chosen] + "(Clone)"));
             Assert.Contains("Error: SendMessage powerupReklam has no receiver!", Engine.Log);
             Assert.Contains(Engine.Log, l => l == "Error: SendMessage FlashPowerup has no receiver!");
         }

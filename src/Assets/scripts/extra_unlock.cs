@@ -11,6 +11,7 @@ public class extra_unlock : MonoBehaviour {
     public string[] pimpnames;
     public float idozito;
     public bool idozitett;
+    private bool felvett;
     public extra_unlock() {
         rotateSpeed = 90;
         idozito = 60f;
@@ -29,7 +30,8 @@ public class extra_unlock : MonoBehaviour {
         }
     }
     public virtual void OnTriggerEnter(Collider other) {
-        if (other.gameObject.CompareTag("Player")) {
+        if (other.gameObject.CompareTag("Player") && !felvett) {
+            felvett = true;
             this.Unlock();
         }
     }

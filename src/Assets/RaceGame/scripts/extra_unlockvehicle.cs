@@ -9,6 +9,7 @@ public class extra_unlockvehicle : MonoBehaviour {
 	private int maxeztazautot;
 	public float idozito = 60.0f;
 	public bool idozitett = true;
+	private bool felvett;
 
 
 	public  void Awake (){
@@ -57,8 +58,9 @@ public class extra_unlockvehicle : MonoBehaviour {
 	public  void OnTriggerEnter ( Collider  other  ){
 
 		
-		if(other.gameObject.CompareTag("Player"))
+		if(other.gameObject.CompareTag("Player") && !felvett)
 		{
+			felvett = true;
 			StartCoroutine_Auto(Unlockvehicle());
 		}
 	}

@@ -11,6 +11,7 @@ public class powerup : MonoBehaviour {
 	public float kerdojeleredetimagassaga;
 	public float idozito = 360.0f;
 	public bool idozitett = true;
+	private bool felvett;
 	public Transform powerupprefabspeed10;
 	public Transform powerupprefabspeed25;
 	public Transform powerupprefabspeed50;
@@ -50,7 +51,7 @@ public class powerup : MonoBehaviour {
 		+ distance2xaranyszam + distance3xaranyszam + distance5xaranyszam +
 		farmingtime5aranyszam + farmingtime10aranyszam + farmingtime25aranyszam
 		+ instantrefuelaranyszam;
-		veletlen = Random.Range(0,maxaranyszam);
+		veletlen = Random.Range(1,maxaranyszam + 1);
 		if (veletlen >= 0) morespeed10 = true;
 		if (veletlen > morepower10aranyszam) {
 			morespeed10 = false;
@@ -144,7 +145,8 @@ public class powerup : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider other) {
-		if (other.gameObject.CompareTag("carparts")) {
+		if (other.gameObject.CompareTag("carparts") && !felvett) {
+			felvett = true;
 			
 			if (morespeed10) {
 				GameObject.Find("Player").SendMessage("extraSpeed10");

@@ -33,7 +33,7 @@ public class powerupbomba : MonoBehaviour {
 		maxaranyszam = speedaranyszam + shieldaranyszam  + rocketaranyszam
 		+ repairaranyszam + minearanyszam + thunderaranyszam +
 		unlockeraranyszam + vehicleunlockeraranyszam;
-		veletlen = Random.Range(0,maxaranyszam);
+		veletlen = Random.Range(1,maxaranyszam + 1);
 		if (veletlen >= 0) speed = true;
 		if (veletlen > speedaranyszam) {
 			speed = false;
