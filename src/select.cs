@@ -407,7 +407,7 @@ public class select : UnityEngine.MonoBehaviour
             if (((playernumber == 8) && (UnityEngine.PlayerPrefs.GetInt("vehicle8_selectable") == 0)))
                 playernumber += 1;
             if (playernumber > (vehicles.Length - 1))
-                playernumber = (vehicles.Length - 1);
+                playernumber = UnityEngine.PlayerPrefs.GetInt("vehicle");
             Invoke("Trakiupdate", 0f);
         }
         

@@ -11,6 +11,9 @@ namespace Traki.Tests
         public void SelectOpensOnTheSavedRaceAndLoadsItByIndex()
         {
             PlayerPrefs.SetInt("raceselected", 3);
+            PlayerPrefs.SetInt("vehicle", 1);
+            PlayerPrefs.SetInt("vehicle1_selectable", 1);
+            PlayerPrefs.SetFloat("level21highscorekorido", 119.996f);
             Engine.Levels.AddRange(new[] { "firststart", "selectingscreen", "level11", "level21" });
             select screen = null;
             Engine.Build(() =>
@@ -22,9 +25,13 @@ namespace Traki.Tests
                 screen.selectedracetext = Make("selected", null, null, true, typeof(GUITexture)).guiTexture;
                 screen.level21 = Art("level21");
                 screen.choosed = Engine.Prefab("tractor");
+                screen.vehicles = new[] { Engine.Prefab("tractor0"), Engine.Prefab("tractor1"), Engine.Prefab("tractor2") };
             });
             Frames(2);
+            Assert.Equal("Best Lap Time: <color=orange>01:59:99</color>", screen.bestlapgui.guiText.text);
             Assert.True(Shown("3/9 Sand"));
+            Click(">", 1);
+            Assert.Equal(1, PlayerPrefs.GetInt("vehicle"));
             Assert.Equal("level21", screen.selectedracetext.texture.name);
             Click("RACE");
             Assert.Equal("level21", Application.loadedLevelName);
@@ -54,7 +61,12 @@ namespace Traki.Tests
         public void FlycambuttonsSwitchesTheGrassOffOnlyWhenThePrefSaysOff(int grass, float distance)
         {
             PlayerPrefs.SetInt("grass", grass);
-            Assert.Equal(distance, Flycam().detailObjectDistance);
+            var flycam = Flycam();
+            Assert.Equal(distance, flycam.detailObjectDistance);
+            var times = GameObject.Find("flycambuttons").GetComponent<flycambuttons>();
+            times.bestraceido = 179.996f;
+            times.Converttime();
+            Assert.Equal("Best Race Time: <color=orange>02:59:99</color>", times.bestracegui.guiText.text);
             Assert.True(Shown("Begin"));
         }
 

@@ -141,6 +141,16 @@ namespace Traki.Tests
             Assert.True(GameObject.Find("unlockhelp").activeSelf);
             Assert.Null(GameObject.Find("carselect"));
         }
+
+        [Fact]
+        public void ThePimpCameraTurnsTheCentreToAThirdOfATurn()
+        {
+            Boot();
+            Click("START"); Click("CAREER"); Click("NEXT"); Click("NEXT");
+            GameObject.Find("pimps").GetComponent<pimpselect>().pimcamera = true;
+            Frames(1);
+            Assert.Equal(120f, GameObject.Find("center").transform.rotation.eulerAngles.y, 2);
+        }
     }
 
     public class OptionsTests : Game

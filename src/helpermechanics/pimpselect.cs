@@ -42,7 +42,7 @@ using UnityEngine;
             {
             pimtimer +=Time.deltaTime;
             Quaternion centerrotation = center.transform.rotation;
-            centerrotation.y =120;
+            centerrotation = Quaternion.Euler(0, 120, 0);
             center.transform.rotation = centerrotation;
             center.GetComponent<selectcamrotator>().enabled=false;
             }
