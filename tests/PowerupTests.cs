@@ -57,11 +57,9 @@ namespace Traki.Tests
             Assert.Single(Object.FindObjectsOfType(typeof(pigrocket)));
         }
 
-        [Fact]
-        public void LightningPickedUpByAnOpponentStrikesAnOpponentOfThisRace()
+        /// <summary>Five lightning pickups in turn, each driven into by the first opponent.</summary>
+        static void OpponentPicksUpFiveLightnings()
         {
-            PlayerPrefs.SetInt("ellenfelekszama", 2);
-            Race.Build();
             Random.InitState(1);
             for (int i = 0; i < 5; i++)
             {
@@ -72,6 +70,14 @@ namespace Traki.Tests
                 Race.Enter(bolt.gameObject, GameObject.Find("ellenfel1"));
                 Frames(1);
             }
+        }
+
+        [Fact]
+        public void LightningPickedUpByAnOpponentStrikesAnOpponentOfThisRace()
+        {
+            PlayerPrefs.SetInt("ellenfelekszama", 2);
+            Race.Build();
+            OpponentPicksUpFiveLightnings();
             float health = GameObject.Find("ellenfel1").GetComponent<enemi_traktors>().health + GameObject.Find("ellenfel2").GetComponent<enemi_traktors>().health;
             Assert.Equal(100, health);
             Assert.Equal(5, Object.FindObjectsOfType(typeof(Transform)).Count(t => t.name == "villam(Clone)"));
@@ -83,16 +89,7 @@ namespace Traki.Tests
             PlayerPrefs.SetInt("ellenfelekszama", 2);
             Race.Build();
             Object.Destroy(GameObject.Find("ellenfel2"));
-            Random.InitState(1);
-            for (int i = 0; i < 5; i++)
-            {
-                var bolt = Pickup<extra_lightning>("lightning").GetComponent<extra_lightning>();
-                bolt.villam = Engine.Prefab("villam");
-                bolt.magam = bolt.gameObject;
-                Frames(1);
-                Race.Enter(bolt.gameObject, GameObject.Find("ellenfel1"));
-                Frames(1);
-            }
+            OpponentPicksUpFiveLightnings();
             Assert.Null(GameObject.Find("lightning"));
         }
 
