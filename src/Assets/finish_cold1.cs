@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -58,7 +57,7 @@ public class finish_cold1 : MonoBehaviour
 
 	public virtual void OnTriggerEnter( Collider other )
 	{
-		veletlen = new Vector3((float) UnityEngine.Random.Range(- 5, 5), (float) 0, (float) 2);
+		veletlen = new Vector3(UnityEngine.Random.Range(- 5, 5), 0, 2);
 		if (other.gameObject.CompareTag("ellenfel1"))
 		{
 			((enemi_traktors) GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
@@ -190,76 +189,76 @@ public class finish_cold1 : MonoBehaviour
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido) ido.GetComponent(typeof(Korido))).currentTime;
-		if (ellen1kor >= 3 && !(ellen1racetime >= playerracetime))
+		if (ellen1kor >= 3 && ellen1racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen2kor >= 3 && !(ellen2racetime >= playerracetime))
+		if (ellen2kor >= 3 && ellen2racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen3kor >= 3 && !(ellen3racetime >= playerracetime))
+		if (ellen3kor >= 3 && ellen3racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen4kor >= 3 && !(ellen4racetime >= playerracetime))
+		if (ellen4kor >= 3 && ellen4racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen5kor >= 3 && !(ellen5racetime >= playerracetime))
+		if (ellen5kor >= 3 && ellen5racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen6kor >= 3 && !(ellen6racetime >= playerracetime))
+		if (ellen6kor >= 3 && ellen6racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen7kor >= 3 && !(ellen7racetime >= playerracetime))
+		if (ellen7kor >= 3 && ellen7racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen8kor >= 3 && !(ellen8racetime >= playerracetime))
+		if (ellen8kor >= 3 && ellen8racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen9kor >= 3 && !(ellen9racetime >= playerracetime))
+		if (ellen9kor >= 3 && ellen9racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen10kor >= 3 && !(ellen10racetime >= playerracetime))
+		if (ellen10kor >= 3 && ellen10racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		if (ellen11kor >= 3 && !(ellen11racetime >= playerracetime))
+		if (ellen11kor >= 3 && ellen11racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 
-		finished.guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Finished on ", Playerpos.ToString()), " place");
-		if (!(Playerpos >= 2.5f))
+		finished.guiText.text = "Finished on " + Playerpos + " place";
+		if (Playerpos <= 2)
 		{
 			PlayerPrefs.SetInt(ujpalya, 1);
-			if (!(Playerpos >= 1.5f))
+			if (Playerpos <= 1)
 			{
 				PlayerPrefs.SetInt(nyeremeny, 1);
 			}
 		}
 
-		Transform a = (Transform) GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
-		Transform h = (Transform) UnityEngine.Object.Instantiate(centerforcam, a.position + new Vector3((float) 0, 2f, (float) 0), Quaternion.identity);
-		h.parent = a;
+		Transform traki = (Transform) GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
+		Transform camcenter = (Transform) UnityEngine.Object.Instantiate(centerforcam, traki.position + new Vector3(0, 2f, 0), Quaternion.identity);
+		camcenter.parent = traki;
 		((SmoothFollow) GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
-		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = h;
+		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = camcenter;
 	}
 
 	public virtual void Main()

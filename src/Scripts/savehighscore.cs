@@ -20,11 +20,11 @@ public class savehighscore : MonoBehaviour {
 		}
 		
 	public virtual void  Update (){
-		if ((!( currentrecordkorido <= korido1) || currentrecordkorido == 0) && korido1 > 1) bestlap = korido1;
-		if (!( bestlap<= korido2) && korido2 > 1) bestlap = korido2;
-		if (!( bestlap<= korido3) && korido3 > 1) bestlap = korido3;
+		if ((currentrecordkorido > korido1 || currentrecordkorido == 0) && korido1 > 1) bestlap = korido1;
+		if (bestlap > korido2 && korido2 > 1) bestlap = korido2;
+		if (bestlap > korido3 && korido3 > 1) bestlap = korido3;
 		PlayerPrefs.SetFloat(lapidok, bestlap);
-		if (!( korido1 <=1 || korido2<=1 || korido3 <=1)) if (!( currentrecordosszido <= osszido) || currentrecordosszido == 0) PlayerPrefs.SetFloat(raceidok, osszido);
+		if (!( korido1 <=1 || korido2<=1 || korido3 <=1)) if (currentrecordosszido > osszido || currentrecordosszido == 0) PlayerPrefs.SetFloat(raceidok, osszido);
 		}
 		
 }

@@ -1,49 +1,50 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class finish_esik : UnityEngine.MonoBehaviour
+public class finish_esik : MonoBehaviour
 {
-	public UnityEngine.Transform thisTransform;
+	public Transform thisTransform;
 
-	public UnityEngine.GameObject tocsaak;
+	public GameObject tocsaak;
 
-	public UnityEngine.Transform hova;
+	public Transform hova;
 
-	public UnityEngine.GameObject villam;
+	public GameObject villam;
 
-	public UnityEngine.GameObject eso;
+	public GameObject eso;
 
-	public UnityEngine.GameObject esohang;
+	public GameObject esohang;
 
-	public UnityEngine.GameObject dorges;
+	public GameObject dorges;
 
-	public UnityEngine.GameObject korok;
+	public GameObject korok;
 
 	public int timer;
 
-	public UnityEngine.GameObject tuz1;
+	public GameObject tuz1;
 
-	public UnityEngine.GameObject tuz2;
+	public GameObject tuz2;
 
-	public UnityEngine.GameObject tuz3;
+	public GameObject tuz3;
 
-	public UnityEngine.GameObject tornado;
+	public GameObject tornado;
 
-	public UnityEngine.Transform tornadoposition;
+	public Transform tornadoposition;
 
 	public int extratime = 60;
 
-	public UnityEngine.GameObject ido;
+	public GameObject ido;
 
-	public UnityEngine.GameObject idoscore;
+	public GameObject idoscore;
 
-	public UnityEngine.GameObject finished;
+	public GameObject finished;
 
-	public UnityEngine.GameObject eredmenyek;
+	public GameObject eredmenyek;
 
-	public UnityEngine.Vector3 veletlen;
+	public Vector3 veletlen;
 
-	public UnityEngine.Transform centerforcam;
+	public Transform centerforcam;
 
 	public int ellen1kor;
 
@@ -103,10 +104,10 @@ public class finish_esik : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		korok = UnityEngine.GameObject.FindWithTag("laps");
-		eredmenyek = UnityEngine.GameObject.FindWithTag("eredmenyek");
-		thisTransform = ((UnityEngine.Transform)this.GetComponent(typeof(UnityEngine.Transform)));
-		ido = UnityEngine.GameObject.Find("ido");
+		korok = GameObject.FindWithTag("laps");
+		eredmenyek = GameObject.FindWithTag("eredmenyek");
+		thisTransform = ((Transform)this.GetComponent(typeof(Transform)));
+		ido = GameObject.Find("ido");
 	}
 
 	public virtual void Update()
@@ -114,14 +115,14 @@ public class finish_esik : UnityEngine.MonoBehaviour
 		timer++;
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
-		veletlen = new UnityEngine.Vector3(((float)UnityEngine.Random.Range(-5, 5)), ((float)0), ((float)2));
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel1"))
+		veletlen = new Vector3(UnityEngine.Random.Range(-5, 5), 0, 2);
+		if (other.gameObject.CompareTag("ellenfel1"))
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen1kor++;
@@ -131,11 +132,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel2") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel2") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen2kor++;
@@ -145,11 +146,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel3") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel3") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen3kor++;
@@ -159,11 +160,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel4") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel4") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen4kor++;
@@ -173,11 +174,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel5") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel5") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen5kor++;
@@ -187,11 +188,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel6") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel6") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen6kor++;
@@ -201,11 +202,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel7") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel7") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen7kor++;
@@ -215,11 +216,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel8") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel8") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen8kor++;
@@ -229,11 +230,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel9") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel9") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen9kor++;
@@ -243,11 +244,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel10") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel10") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen10kor++;
@@ -257,11 +258,11 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("ellenfel11") && !raceended)
+		if (other.gameObject.CompareTag("ellenfel11") && !raceended)
 		{
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors)UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors)GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen11kor++;
@@ -271,20 +272,20 @@ public class finish_esik : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("dummy"))
+		if (other.gameObject.CompareTag("dummy"))
 		{
-			((dummy)UnityEngine.GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
+			((dummy)GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
 		}
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player") && !raceended)
+		if (other.gameObject.CompareTag("Player") && !raceended)
 		{
-			((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
+			((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
 			if (timer > 500)
 			{
 				timer = 0;
 				Korido laps = (Korido)ido.GetComponent(typeof(Korido));
 				if ((playerkor == 0 ? laps.aktualiskoridolap1 : playerkor == 1 ? laps.aktualiskoridolap2 : laps.aktualiskoridolap3) > 70)
 					playerkor++;
-				if ((playerkor == 1) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 <= 70))
+				if (playerkor == 1 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1 > 70)
 				{
 					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 2;
 					((Korido)ido.GetComponent(typeof(Korido))).lap1 = false;
@@ -294,7 +295,7 @@ public class finish_esik : UnityEngine.MonoBehaviour
 					esohang.SetActive(true);
 					this.dorges.SetActive(true);
 				}
-				if ((playerkor == 2) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2 <= 70))
+				if (playerkor == 2 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2 > 70)
 				{
 					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
 					((Korido)ido.GetComponent(typeof(Korido))).lap2 = false;
@@ -303,15 +304,15 @@ public class finish_esik : UnityEngine.MonoBehaviour
 					tuz1.SetActive(true);
 					tuz2.SetActive(true);
 					tuz3.SetActive(true);
-					float a = UnityEngine.Random.Range(1f,2f);
-					if (!(a >= 1.5f))
+					float tornadoesely = UnityEngine.Random.Range(1f,2f);
+					if (tornadoesely < 1.5f)
 					{
 						eso.SetActive(false);
 						UnityEngine.Object.Instantiate(tornado);
 						UnityEngine.Object.Instantiate(tornado, tornadoposition.position, tornadoposition.rotation);
 					}
 				}
-				if ((playerkor == 3) && !(((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3 <= 70))
+				if (playerkor == 3 && ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3 > 70)
 				{
 					((korszamlalo)korok.GetComponent(typeof(korszamlalo))).kor = 3;
 					((Korido)ido.GetComponent(typeof(Korido))).lap3 = false;
@@ -326,75 +327,75 @@ public class finish_esik : UnityEngine.MonoBehaviour
 	public virtual void Finished()
 	{
 		idoscore.SetActive(true);
-		((UnityEngine.GUIText)idoscore.GetComponent(typeof(UnityEngine.GUIText))).text = ((UnityEngine.GUIText)ido.GetComponent(typeof(UnityEngine.GUIText))).text;
+		((GUIText)idoscore.GetComponent(typeof(GUIText))).text = ((GUIText)ido.GetComponent(typeof(GUIText))).text;
 		ido.SetActive(false);
 		finished.SetActive(true);
-		UnityEngine.PlayerPrefs.SetInt("playedxtimes", (UnityEngine.PlayerPrefs.GetInt("playedxtimes") + 1));
-		((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
-		((new_traki_control)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
-		((UnityEngine.Behaviour)eredmenyek.GetComponent(typeof(savehighscore))).enabled = true;
+		PlayerPrefs.SetInt("playedxtimes", PlayerPrefs.GetInt("playedxtimes") + 1);
+		((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
+		((new_traki_control)GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
+		((Behaviour)eredmenyek.GetComponent(typeof(savehighscore))).enabled = true;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido1 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap1;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido)ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore)eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido)ido.GetComponent(typeof(Korido))).currentTime;
-		if ((ellen1kor >= 3 && ellen1racetime < playerracetime))
+		if (ellen1kor >= 3 && ellen1racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen2kor >= 3 && ellen2racetime < playerracetime))
+		if (ellen2kor >= 3 && ellen2racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen3kor >= 3 && ellen3racetime < playerracetime))
+		if (ellen3kor >= 3 && ellen3racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen4kor >= 3 && ellen4racetime < playerracetime))
+		if (ellen4kor >= 3 && ellen4racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen5kor >= 3 && ellen5racetime < playerracetime))
+		if (ellen5kor >= 3 && ellen5racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen6kor >= 3 && ellen6racetime < playerracetime))
+		if (ellen6kor >= 3 && ellen6racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen7kor >= 3 && ellen7racetime < playerracetime))
+		if (ellen7kor >= 3 && ellen7racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen8kor >= 3 && ellen8racetime < playerracetime))
+		if (ellen8kor >= 3 && ellen8racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen9kor >= 3 && ellen9racetime < playerracetime))
+		if (ellen9kor >= 3 && ellen9racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen10kor >= 3 && ellen10racetime < playerracetime))
+		if (ellen10kor >= 3 && ellen10racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if ((ellen11kor >= 3 && ellen11racetime < playerracetime))
+		if (ellen11kor >= 3 && ellen11racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		finished.guiText.text = "Finished on " + Playerpos.ToString() + " place";
-		if (!(Playerpos >= 2.5f))
+		finished.guiText.text = "Finished on " + Playerpos + " place";
+		if (Playerpos <= 2)
 		{
-			UnityEngine.PlayerPrefs.SetInt(ujpalya, 1);
-			if (!(Playerpos >= 1.5f))
+			PlayerPrefs.SetInt(ujpalya, 1);
+			if (Playerpos <= 1)
 			{
-				UnityEngine.PlayerPrefs.SetInt(nyeremeny, 1);
+				PlayerPrefs.SetInt(nyeremeny, 1);
 			}
 		}
-		UnityEngine.Transform a = ((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(UnityEngine.Transform)));
-		UnityEngine.Transform h = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(centerforcam, (a.position + new UnityEngine.Vector3(((float)0), 2f, ((float)0))), UnityEngine.Quaternion.identity));
-		h.parent = a;
-		((UnityEngine.Behaviour)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
-		((UnityEngine.Transform)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(UnityEngine.Transform))).parent = h;
+		Transform traki = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
+		Transform camcenter = (Transform)UnityEngine.Object.Instantiate(centerforcam, traki.position + new Vector3(0, 2f, 0), Quaternion.identity);
+		camcenter.parent = traki;
+		((Behaviour)GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
+		((Transform)GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = camcenter;
 	}
 
 	public virtual void Main()

@@ -400,11 +400,11 @@ public class finish : MonoBehaviour {
 				PlayerPrefs.SetInt(nyeremeny,1);
 			}
 		}
-		Transform haloka =GameObject.FindWithTag("Player").GetComponent<Transform>();
-		Transform halo = (Transform)Instantiate(centerforcam,haloka.position+new Vector3(0,2,0),Quaternion.identity);
-		halo.parent = haloka;
+		Transform traki =GameObject.FindWithTag("Player").GetComponent<Transform>();
+		Transform camcenter = (Transform)Instantiate(centerforcam,traki.position+new Vector3(0,2,0),Quaternion.identity);
+		camcenter.parent = traki;
 		GameObject.FindWithTag("MainCamera").GetComponent<SmoothFollow>().enabled = false;
-		GameObject.FindWithTag("MainCamera").GetComponent<Transform>().parent = halo;
+		GameObject.FindWithTag("MainCamera").GetComponent<Transform>().parent = camcenter;
 
 }
 }

@@ -1,16 +1,17 @@
+using UnityEngine;
 [System.Serializable]
-public class finish_sivatag : UnityEngine.MonoBehaviour
+public class finish_sivatag : MonoBehaviour
 {
-	public UnityEngine.Transform thisTransform;
-	public UnityEngine.Transform hova;
-	public UnityEngine.GameObject korok;
+	public Transform thisTransform;
+	public Transform hova;
+	public GameObject korok;
 	public int timer;
-	public UnityEngine.GameObject ido;
-	public UnityEngine.GameObject idoscore;
-	public UnityEngine.GameObject finished;
-	public UnityEngine.GameObject eredmenyek;
-	public UnityEngine.Vector3 veletlen;
-	public UnityEngine.Transform centerforcam;
+	public GameObject ido;
+	public GameObject idoscore;
+	public GameObject finished;
+	public GameObject eredmenyek;
+	public Vector3 veletlen;
+	public Transform centerforcam;
 	public int ellen1kor;
 	public int ellen2kor;
 	public int ellen3kor;
@@ -41,9 +42,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 	public string nyeremeny;
 	public virtual void Start()
 	{
-		korok = UnityEngine.GameObject.FindWithTag("laps");
-		eredmenyek = UnityEngine.GameObject.FindWithTag("eredmenyek");
-		thisTransform = (UnityEngine.Transform) this.GetComponent(typeof(UnityEngine.Transform));
+		korok = GameObject.FindWithTag("laps");
+		eredmenyek = GameObject.FindWithTag("eredmenyek");
+		thisTransform = (Transform) this.GetComponent(typeof(Transform));
 	}
 	
 	public virtual void Update()
@@ -51,14 +52,14 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		timer++;
 	}
 	
-	public virtual void OnTriggerEnter( UnityEngine.Collider other )
+	public virtual void OnTriggerEnter( Collider other )
 	{
-		veletlen = new UnityEngine.Vector3(UnityEngine.Random.Range(-5,5),(float)0,(float)2);
+		veletlen = new Vector3(Random.Range(-5,5),0,2);
 		if (other.gameObject.CompareTag("ellenfel1"))
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel1").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen1kor++;
@@ -70,9 +71,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel2") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel2").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen2kor++;
@@ -84,9 +85,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel3") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel3").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen3kor++;
@@ -98,9 +99,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel4") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel4").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen4kor++;
@@ -112,9 +113,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel5") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel5").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen5kor++;
@@ -126,9 +127,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel6") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel6").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen6kor++;
@@ -140,9 +141,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel7") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel7").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen7kor++;
@@ -154,9 +155,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel8") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel8").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen8kor++;
@@ -168,9 +169,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel9") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel9").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen9kor++;
@@ -182,9 +183,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel10") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel10").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen10kor++;
@@ -196,9 +197,9 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel11") && !raceended)
 		{
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
-			((enemi_traktors) UnityEngine.GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).target = hova;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).Anomaly = veletlen;
+			((enemi_traktors) GameObject.FindWithTag("ellenfel11").GetComponent(typeof(enemi_traktors))).lastcheckpoint = thisTransform;
 			if (!raceended)
 			{
 				ellen11kor++;
@@ -210,11 +211,11 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("dummy"))
 		{
-			((dummy) UnityEngine.GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
+			((dummy) GameObject.FindWithTag("dummy").GetComponent(typeof(dummy))).target = hova;
 		}
 		if (other.gameObject.CompareTag("Player") && !raceended)
 		{
-			((new_traki_control) UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
+			((new_traki_control) GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).lastcheckpoint = thisTransform;
 			if (timer > 500)
 			{
 				timer = 0;
@@ -257,75 +258,75 @@ public class finish_sivatag : UnityEngine.MonoBehaviour
 	public virtual void Finished()
 	{
 		idoscore.SetActive(true);
-		((UnityEngine.GUIText) idoscore.GetComponent(typeof(UnityEngine.GUIText))).text = ((UnityEngine.GUIText) ido.GetComponent(typeof(UnityEngine.GUIText))).text;
+		((GUIText) idoscore.GetComponent(typeof(GUIText))).text = ((GUIText) ido.GetComponent(typeof(GUIText))).text;
 		ido.SetActive(false);
 		finished.SetActive(true);
-		UnityEngine.PlayerPrefs.SetInt("playedxtimes",UnityEngine.PlayerPrefs.GetInt("playedxtimes") + 1);
-		((new_traki_control) UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
-		((new_traki_control) UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
+		PlayerPrefs.SetInt("playedxtimes",PlayerPrefs.GetInt("playedxtimes") + 1);
+		((new_traki_control) GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).maxReverseSpeed = 0;
+		((new_traki_control) GameObject.FindWithTag("Player").GetComponent(typeof(new_traki_control))).topSpeed = 0;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).enabled = true;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido1 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap1;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido2 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap2;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).korido3 = ((Korido) ido.GetComponent(typeof(Korido))).aktualiskoridolap3;
 		((savehighscore) eredmenyek.GetComponent(typeof(savehighscore))).osszido = ((Korido) ido.GetComponent(typeof(Korido))).currentTime;
-		if (ellen1kor >= 3 && !(ellen1racetime >= playerracetime))
+		if (ellen1kor >= 3 && ellen1racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen2kor >= 3 && !(ellen2racetime >= playerracetime))
+		if (ellen2kor >= 3 && ellen2racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen3kor >= 3 && !(ellen3racetime >= playerracetime))
+		if (ellen3kor >= 3 && ellen3racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen4kor >= 3 && !(ellen4racetime >= playerracetime))
+		if (ellen4kor >= 3 && ellen4racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen5kor >= 3 && !(ellen5racetime >= playerracetime))
+		if (ellen5kor >= 3 && ellen5racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen6kor >= 3 && !(ellen6racetime >= playerracetime))
+		if (ellen6kor >= 3 && ellen6racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen7kor >= 3 && !(ellen7racetime >= playerracetime))
+		if (ellen7kor >= 3 && ellen7racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen8kor >= 3 && !(ellen8racetime >= playerracetime))
+		if (ellen8kor >= 3 && ellen8racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen9kor >= 3 && !(ellen9racetime >= playerracetime))
+		if (ellen9kor >= 3 && ellen9racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen10kor >= 3 && !(ellen10racetime >= playerracetime))
+		if (ellen10kor >= 3 && ellen10racetime < playerracetime)
 		{
 			Playerpos++;
 		}
-		if (ellen11kor >= 3 && !(ellen11racetime >= playerracetime))
+		if (ellen11kor >= 3 && ellen11racetime < playerracetime)
 		{
 			Playerpos++;
 		}
 		finished.guiText.text = "Finished on " + Playerpos + " place";
-		if (!(Playerpos >= 2.5f))
+		if (Playerpos <= 2)
 		{
-			UnityEngine.PlayerPrefs.SetInt(ujpalya,1);
-			if (!(Playerpos >= 1.5f))
+			PlayerPrefs.SetInt(ujpalya,1);
+			if (Playerpos <= 1)
 			{
-				UnityEngine.PlayerPrefs.SetInt(nyeremeny,1);
+				PlayerPrefs.SetInt(nyeremeny,1);
 			}
 		}
-		UnityEngine.Transform traki = (UnityEngine.Transform) UnityEngine.GameObject.FindWithTag("Player").GetComponent(typeof(UnityEngine.Transform));
-		UnityEngine.Transform _centerforcam = (UnityEngine.Transform) UnityEngine.Object.Instantiate(centerforcam, traki.position + new UnityEngine.Vector3((float)0, 2f, (float)0), UnityEngine.Quaternion.identity);
-		_centerforcam.parent = traki;
-		((SmoothFollow) UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
-		((UnityEngine.Transform) UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(UnityEngine.Transform))).parent = _centerforcam;
+		Transform traki = (Transform) GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
+		Transform camcenter = (Transform) Object.Instantiate(centerforcam, traki.position + new Vector3(0, 2f, 0), Quaternion.identity);
+		camcenter.parent = traki;
+		((SmoothFollow) GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
+		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = camcenter;
 	}
 	
 	

@@ -2,7 +2,6 @@
 #pragma warning disable 219
 #pragma warning disable 414
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 [System.Serializable]
 public class korszamlalo : MonoBehaviour
@@ -25,7 +24,7 @@ public class korszamlalo : MonoBehaviour
 	
 	public virtual GUIText Update()
 	{
-		textfield.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(korokeleje.ToString(), kor.ToString()), korokvege.ToString());
+		textfield.text = korokeleje + kor + korokvege;
 		return textfield;
 	}
 	

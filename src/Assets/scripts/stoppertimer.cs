@@ -8,10 +8,7 @@ public class stoppertimer : MonoBehaviour
 	
 	void Awake()
 	{
-	GameObject tempobj;
-	tempobj = GameObject.Find("stopper") as GameObject;
-	
-	textfield = (GUIText)tempobj.GetComponent(typeof(GUIText));
+	textfield = (GUIText)GameObject.Find("stopper").GetComponent(typeof(GUIText));
 	stopper = 0;
 	UpdatestopperText();
 	

@@ -330,11 +330,11 @@ public class finish_farm_napsutes : MonoBehaviour {
 		
 		finished.guiText.text="Finished on " + Playerpos +" place";
 		
-		if(Playerpos < 2.5){
+		if(Playerpos <= 2){
 			
 			PlayerPrefs.SetInt (ujpalya, 1);
 			
-			if(Playerpos < 1.5)
+			if(Playerpos <= 1)
 			{
 				PlayerPrefs.SetInt (nyeremeny, 1);
 			}
@@ -342,12 +342,11 @@ public class finish_farm_napsutes : MonoBehaviour {
 		}
 		
 
-		Transform target = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
-		Transform clone;
-		clone = (Transform) Instantiate(centerforcam, target.position + new Vector3(0, 2, 0), Quaternion.identity);
-		clone.parent = target;
+		Transform traki = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
+		Transform camcenter = (Transform) Instantiate(centerforcam, traki.position + new Vector3(0, 2, 0), Quaternion.identity);
+		camcenter.parent = traki;
 		((SmoothFollow) GameObject.FindWithTag("MainCamera").GetComponent(typeof(SmoothFollow))).enabled = false;
-		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = clone;
+		((Transform) GameObject.FindWithTag("MainCamera").GetComponent(typeof(Transform))).parent = camcenter;
 		
 	}
 
