@@ -36,7 +36,7 @@ public class new_traki_control : MonoBehaviour
     public bool tiltcontrol = true;
     public int tiltPositiveYAxis = 1;
     public int tiltNegativeYAxis = 1;
-    public float tiltXAxisMinimum = 0.100000001f;
+    public float tiltXAxisMinimum = 0.1f;
     public bool compensateSensors = true;
     public bool brakeison;
     public float camtimer;
@@ -56,7 +56,7 @@ public class new_traki_control : MonoBehaviour
     public AudioClip[] mySfx;
     private Transform thisTransform;
     public Transform centerforcam;
-    public Vector3 centerOfMass = new Vector3(0f, 0.349999994f, 0f);
+    public Vector3 centerOfMass = new Vector3(0f, 0.35f, 0f);
     public WheelCollider wheelFL;
     public WheelCollider wheelFR;
     public WheelCollider wheelRL;
@@ -92,10 +92,6 @@ public class new_traki_control : MonoBehaviour
     public bool powerupthunder;
     public bool resetpowerups;
     private bool pause;
-    public new_traki_control()
-    {
-    }
-
     public virtual void Awake()
     {
         health = PlayerPrefs.GetInt("hp");
@@ -108,14 +104,14 @@ public class new_traki_control : MonoBehaviour
         if (health < 50 && !roncs && Application.loadedLevelName != "selectingscreen")
         {
             renderer.material.mainTexture = textureroncs[choosedcolor];
-            roncs = !false;
+            roncs = true;
         }
         kormanyerzekenyseg = 1.3f;
-        if (PlayerPrefs.GetInt("sfx") > (0.5f))
+        if (PlayerPrefs.GetInt("sfx") > 0.5f)
         {
-            hangos = !false;
+            hangos = true;
         }
-        if (PlayerPrefs.GetInt("sfx") < (0.5f))
+        if (PlayerPrefs.GetInt("sfx") < 0.5f)
         {
             hangos = false;
         }
@@ -136,7 +132,7 @@ public class new_traki_control : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("controlset") == 1)
         {
-            tiltcontrol = !false;
+            tiltcontrol = true;
         }
         if (PlayerPrefs.GetInt("music") == 0)
         {
@@ -150,7 +146,7 @@ public class new_traki_control : MonoBehaviour
         }
         Motorvoice.audio.Play();
         camchange = (Joystick)GameObject.FindWithTag("cambutton").GetComponent(typeof(Joystick));
-        if ((bool)GameObject.FindWithTag("health"))
+        if (GameObject.FindWithTag("health"))
         {
             healthguihoz = GameObject.FindWithTag("health");
         }
@@ -167,8 +163,8 @@ public class new_traki_control : MonoBehaviour
     {
         myForwardFriction = wheelRR.forwardFriction.stiffness;
         mySidewayFriction = wheelRR.sidewaysFriction.stiffness;
-        slipForwardFriction = 0.0500000007f;
-        slipSidewayFriction = 0.0850000009f;
+        slipForwardFriction = 0.05f;
+        slipSidewayFriction = 0.085f;
     }
 
     public virtual void FixedUpdate()
@@ -203,10 +199,10 @@ public class new_traki_control : MonoBehaviour
         }
         if (camchange.tapCount >= 1 || Input.GetKey("c"))
         {
-            if (cam1 && !(camtimer <= 1))
+            if (cam1 && camtimer > 1)
             {
                 cam1 = false;
-                cam2 = !false;
+                cam2 = true;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).distance = 7;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).height = 2f;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).heightDamping = 2f;
@@ -214,10 +210,10 @@ public class new_traki_control : MonoBehaviour
                 camtimer = 0;
                 PlayerPrefs.SetInt("cameramode", 2);
             }
-            if (cam2 && !(camtimer <= 1))
+            if (cam2 && camtimer > 1)
             {
                 cam2 = false;
-                cam3 = !false;
+                cam3 = true;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).distance = 8;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).height = 2;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).heightDamping = 2f;
@@ -225,10 +221,10 @@ public class new_traki_control : MonoBehaviour
                 camtimer = 0;
                 PlayerPrefs.SetInt("cameramode", 3);
             }
-            if (cam3 && !(camtimer <= 1))
+            if (cam3 && camtimer > 1)
             {
                 cam3 = false;
-                cam4 = !false;
+                cam4 = true;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).distance = 9;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).height = 3;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).heightDamping = 3f;
@@ -236,9 +232,9 @@ public class new_traki_control : MonoBehaviour
                 camtimer = 0;
                 PlayerPrefs.SetInt("cameramode", 4);
             }
-            if (cam4 && !(camtimer <= 1))
+            if (cam4 && camtimer > 1)
             {
-                cam1 = !false;
+                cam1 = true;
                 cam4 = false;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).distance = 10;
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).height = 4f;
@@ -257,7 +253,7 @@ public class new_traki_control : MonoBehaviour
         if (health < 50 && !roncs)
         {
             renderer.material.mainTexture = textureroncs[choosedcolor];
-            roncs = !false;
+            roncs = true;
         }
         if (health < 25)
         {
@@ -265,10 +261,10 @@ public class new_traki_control : MonoBehaviour
         Transform aggyuj = null;
         if (health < 1 && !dead)
         {
-            if (!(currentSpeed < 0))
+            if (currentSpeed >= 0)
             {
                 topSpeed = 0;
-                dead = !false;
+                dead = true;
                 Transform kaputt1 = (Transform)Instantiate(kaputtkerek, transform.position + new Vector3(1.5f, 1.5f, 3f), Quaternion.identity);
                 ((MeshFilter)wheelFLTrans.GetComponent(typeof(MeshFilter))).mesh = ures;
                 aggyuj = (Transform)Instantiate(firedead, transform.position, Quaternion.identity);
@@ -279,10 +275,10 @@ public class new_traki_control : MonoBehaviour
                 ((SmoothFollow)kamera1.GetComponent(typeof(SmoothFollow))).enabled = false;
                 ((Transform)kamera1.GetComponent(typeof(Transform))).parent = gyujto;
             }
-            if (!(currentSpeed >= 0))
+            if (currentSpeed < 0)
             {
                 currentSpeed = 0;
-                dead = !false;
+                dead = true;
                 Transform kaputt2 = (Transform)Instantiate(kaputtkerek, transform.position + new Vector3(1.5f, 1.5f, 3f), Quaternion.identity);
                 ((MeshFilter)wheelFRTrans.GetComponent(typeof(MeshFilter))).mesh = ures;
                 Transform aggyuj2 = (Transform)Instantiate(firedead, transform.position, Quaternion.identity);
@@ -295,25 +291,25 @@ public class new_traki_control : MonoBehaviour
             }
             if (dead)
             {
-                if (!(currentSpeed < 0))
+                if (currentSpeed >= 0)
                 {
                     topSpeed = 0;
                     maxReverseSpeed = 0;
                 }
-                if (!(currentSpeed >= 0))
+                if (currentSpeed < 0)
                 {
                     topSpeed = 0;
                     maxReverseSpeed = 0;
                 }
                 health = 0;
                 PlayerPrefs.SetInt("deadxtimes", PlayerPrefs.GetInt("deadxtimes") + 1);
-                if ((bool)GameObject.Find("pausebutton") && !pause)
+                if (GameObject.Find("pausebutton") && !pause)
                 {
                     StartCoroutine(Gameended());
                 }
             }
         }
-        if (health > 10 && (bool)aggyuj)
+        if (health > 10 && aggyuj)
         {
             Destroy(aggyuj);
         }
@@ -335,7 +331,7 @@ public class new_traki_control : MonoBehaviour
             pajzsido.transform.localScale = pajzsomhelye.localScale;
             pajzsido.parent = transform;
             pajzsido.name = "playerpajzs";
-            shielded = !false;
+            shielded = true;
             rigidbody.centerOfMass = centerOfMass;
             powerupshield = false;
         }
@@ -360,16 +356,16 @@ public class new_traki_control : MonoBehaviour
         }
         if (resetpowerups)
         {
-            if ((bool)GameObject.Find("playerturbo"))
+            if (GameObject.Find("playerturbo"))
             {
                 Destroy(GameObject.Find("playerturbo"));
             }
-            if ((bool)GameObject.Find("playerpajzs"))
+            if (GameObject.Find("playerpajzs"))
             {
                 Destroy(GameObject.Find("playerpajzs"));
                 shielded = false;
             }
-            if ((bool)GameObject.Find("playervilla"))
+            if (GameObject.Find("playervilla"))
             {
                 Destroy(GameObject.Find("playervilla"));
             }
@@ -495,13 +491,13 @@ public class new_traki_control : MonoBehaviour
             Motorvoice.audio.pitch = 0.5f + ((Mathf.Abs(currentSpeed)) / topSpeed) * 2f;
         }
         ((GUIText)kmphgui.GetComponent(typeof(GUIText))).text = Mathf.Floor(Mathf.Abs(currentSpeed)) + " mph";
-        if (!(currentSpeed >= topSpeed) && !(currentSpeed <= -maxReverseSpeed) && !braked)
+        if (currentSpeed < topSpeed && currentSpeed > -maxReverseSpeed && !braked)
         {
-            if (gaz.tapCount > 0 && !(elore >= 1))
+            if (gaz.tapCount > 0 && elore < 1)
             {
                 elore += 2 * Time.deltaTime;
             }
-            if (fek.tapCount > 0 && !(elore <= -0.5f))
+            if (fek.tapCount > 0 && elore > -0.5f)
             {
                 elore -= 2 * Time.deltaTime;
             }
@@ -589,7 +585,7 @@ public class new_traki_control : MonoBehaviour
     {
         if (Input.GetButton("Jump"))
         {
-            braked = !false;
+            braked = true;
         }
         else
         {
@@ -597,7 +593,7 @@ public class new_traki_control : MonoBehaviour
         }
         if (braked)
         {
-            if (!(currentSpeed <= 1))
+            if (currentSpeed > 1)
             {
                 wheelFR.brakeTorque = maxBrakeTorque;
                 wheelFL.brakeTorque = maxBrakeTorque;
@@ -605,7 +601,7 @@ public class new_traki_control : MonoBehaviour
                 wheelRL.motorTorque = 0;
                 SetRearSlip(slipForwardFriction, slipSidewayFriction);
             }
-            else if (!(currentSpeed >= 0))
+            else if (currentSpeed < 0)
             {
                 wheelRR.brakeTorque = maxBrakeTorque;
                 wheelRL.brakeTorque = maxBrakeTorque;
@@ -628,7 +624,7 @@ public class new_traki_control : MonoBehaviour
 
     public virtual void ReverseSlip()
     {
-        if (!(currentSpeed >= 0))
+        if (currentSpeed < 0)
         {
             SetFrontSlip(slipForwardFriction, slipSidewayFriction);
         }
@@ -673,8 +669,8 @@ public class new_traki_control : MonoBehaviour
     public virtual System.Collections.IEnumerator Gameended()
     {
         yield return new WaitForSeconds(4);
-        ((menupausebutton)GameObject.Find("pausebutton").GetComponent(typeof(menupausebutton))).dead = !false;
-        pause = !false;
+        ((menupausebutton)GameObject.Find("pausebutton").GetComponent(typeof(menupausebutton))).dead = true;
+        pause = true;
     }
 
     public virtual void Main()

@@ -1,8 +1,9 @@
+using UnityEngine;
 [System.Serializable]
-public class spawnenemys : UnityEngine.MonoBehaviour
+public class spawnenemys : MonoBehaviour
 {
-    public UnityEngine.Transform[] startpoz;
-    public UnityEngine.GameObject[] enemys;
+    public Transform[] startpoz;
+    public GameObject[] enemys;
 
 
     void Start()

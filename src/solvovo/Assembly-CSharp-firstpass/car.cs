@@ -46,17 +46,15 @@ public class car : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		((Rigidbody) base.rigidbody).centerOfMass = this.centerOfMass;
+		rigidbody.centerOfMass = this.centerOfMass;
 		this.SetValues();
-		return;
 	}
 	public virtual void SetValues()
 	{
-		this.myForwardFriction = ((WheelCollider) this.wheelRR).forwardFriction.stiffness;
-		this.mySidewayFriction = ((WheelCollider) this.wheelRR).sidewaysFriction.stiffness;
+		this.myForwardFriction = this.wheelRR.forwardFriction.stiffness;
+		this.mySidewayFriction = this.wheelRR.sidewaysFriction.stiffness;
 		this.slipForwardFriction = 0.05f;
 		this.slipSidewayFriction = 0.085f;
-		return;
 	}
 	public virtual void FixedUpdate()
 	{
@@ -81,56 +79,54 @@ public class car : MonoBehaviour
 	}
 	public virtual void Controle()
 	{
-		float axisRaw;
-		this.currentSpeed = (float)((float)(6 * ((WheelCollider) this.wheelRL).radius * ((WheelCollider) this.wheelRL).rpm * 60 / 1000));
-		this.currentSpeed = Mathf.Round((float)this.currentSpeed);
-		if (!(this.currentSpeed >= this.topSpeed))
+		this.currentSpeed = 6 * this.wheelRL.radius * this.wheelRL.rpm * 60 / 1000;
+		this.currentSpeed = Mathf.Round(this.currentSpeed);
+		if (this.currentSpeed < this.topSpeed)
 		{
-			if (!((double)this.currentSpeed <= (double)-this.maxReverseSpeed) && !this.braked)
+			if (this.currentSpeed > -this.maxReverseSpeed && !this.braked)
 			{
-				((WheelCollider) this.wheelRR).motorTorque = (float)((float)((double)this.maxTorque * (double)Input.GetAxis("Vertical")));
-				((WheelCollider) this.wheelRL).motorTorque = (float)((float)((double)this.maxTorque * (double)Input.GetAxis("Vertical")));
+				this.wheelRR.motorTorque = this.maxTorque * Input.GetAxis("Vertical");
+				this.wheelRL.motorTorque = this.maxTorque * Input.GetAxis("Vertical");
 			}
 			else
 			{
-				((WheelCollider) this.wheelRR).motorTorque = (float)0f;
-				((WheelCollider) this.wheelRL).motorTorque = (float)0f;
+				this.wheelRR.motorTorque = 0f;
+				this.wheelRL.motorTorque = 0f;
 			}
 		}
 		else
 		{
-			((WheelCollider) this.wheelRR).motorTorque = (float)0f;
-			((WheelCollider) this.wheelRL).motorTorque = (float)0f;
+			this.wheelRR.motorTorque = 0f;
+			this.wheelRL.motorTorque = 0f;
 		}
 		if (!Input.GetButton("Vertical"))
 		{
-			((WheelCollider) this.wheelRR).brakeTorque = (float)this.decellarationSpeed;
-			((WheelCollider) this.wheelRL).brakeTorque = (float)this.decellarationSpeed;
+			this.wheelRR.brakeTorque = this.decellarationSpeed;
+			this.wheelRL.brakeTorque = this.decellarationSpeed;
 		}
 		else
 		{
-			((WheelCollider) this.wheelRR).brakeTorque = (float)0f;
-			((WheelCollider) this.wheelRL).brakeTorque = (float)0f;
+			this.wheelRR.brakeTorque = 0f;
+			this.wheelRL.brakeTorque = 0f;
 		}
-		float x = (float)((float)((double)((Rigidbody) base.rigidbody).velocity.magnitude / (double)this.lowestSteerAtSpeed));
-		float steerAngle = (float)Mathf.Lerp((float)this.lowSpeedSteerAngel, (float)this.highSpeedSteerAngel, (float)x);
-		axisRaw = (float)Input.GetAxis("Horizontal");
-		steerAngle *= (float)axisRaw;
-		((WheelCollider) this.wheelFL).steerAngle = (float)steerAngle;
-		((WheelCollider) this.wheelFR).steerAngle = (float)steerAngle;
-		return;
+		float x = rigidbody.velocity.magnitude / this.lowestSteerAtSpeed;
+		float steerAngle = Mathf.Lerp(this.lowSpeedSteerAngel, this.highSpeedSteerAngel, x);
+		float axisRaw = Input.GetAxis("Horizontal");
+		steerAngle *= axisRaw;
+		this.wheelFL.steerAngle = steerAngle;
+		this.wheelFR.steerAngle = steerAngle;
 	}
 	public virtual void BackLight()
 	{
-		if (!(this.currentSpeed <= 0) && !(Input.GetAxis("Vertical") >= 0) && !this.braked)
+		if (this.currentSpeed > 0 && Input.GetAxis("Vertical") < 0 && !this.braked)
 		{
 			this.backLightObject.renderer.material = this.brakeLightMaterial;
 		}
-		else if (!(this.currentSpeed >= 0) && !(Input.GetAxis("Vertical") <= 0) && !this.braked)
+		else if (this.currentSpeed < 0 && Input.GetAxis("Vertical") > 0 && !this.braked)
 		{
 			this.backLightObject.renderer.material = this.brakeLightMaterial;
 		}
-		else if (!(this.currentSpeed >= 0) && !(Input.GetAxis("Vertical") >= 0) && !this.braked)
+		else if (this.currentSpeed < 0 && Input.GetAxis("Vertical") < 0 && !this.braked)
 		{
 			this.backLightObject.renderer.material = this.reverseLightMaterial;
 		}
@@ -138,51 +134,47 @@ public class car : MonoBehaviour
 		{
 			this.backLightObject.renderer.material = this.idleLightMaterial;
 		}
-		return;
 	}
 	public virtual void WheelPosition()
 	{
 		RaycastHit info;
-		info = default(RaycastHit);
-		Vector3 vector3;
-		vector3 = default(Vector3);
-		if (UnityEngine.Physics.Raycast((Vector3)((Transform) this.wheelFL.transform).position, (Vector3)(-((Transform) this.wheelFL.transform).up), out info, (float)((float)((float)this.wheelFL.radius + this.wheelFL.suspensionDistance))))
+		Vector3 wheelposition;
+		if (Physics.Raycast(this.wheelFL.transform.position, -this.wheelFL.transform.up, out info, this.wheelFL.radius + this.wheelFL.suspensionDistance))
 		{
-			vector3 = info.point + (Vector3)((Transform) this.wheelFL.transform).up * (float)this.wheelFL.radius;
+			wheelposition = info.point + this.wheelFL.transform.up * this.wheelFL.radius;
 		}
 		else
 		{
-			vector3 = (Vector3)((Transform) this.wheelFL.transform).position - (Vector3)((Transform) this.wheelFL.transform).up * (float)this.wheelFL.suspensionDistance;
+			wheelposition = this.wheelFL.transform.position - this.wheelFL.transform.up * this.wheelFL.suspensionDistance;
 		}
-		((Transform) this.wheelFLTrans).position = (Vector3)vector3;
-		if (UnityEngine.Physics.Raycast((Vector3)((Transform) this.wheelFR.transform).position, (Vector3)(-((Transform) this.wheelFR.transform).up), out info, (float)((float)((float)this.wheelFR.radius + this.wheelFR.suspensionDistance))))
+		this.wheelFLTrans.position = wheelposition;
+		if (Physics.Raycast(this.wheelFR.transform.position, -this.wheelFR.transform.up, out info, this.wheelFR.radius + this.wheelFR.suspensionDistance))
 		{
-			vector3 = info.point + (Vector3)((Transform) this.wheelFR.transform).up * (float)this.wheelFR.radius;
+			wheelposition = info.point + this.wheelFR.transform.up * this.wheelFR.radius;
 		}
 		else
 		{
-			vector3 = (Vector3)((Transform) this.wheelFR.transform).position - (Vector3)((Transform) this.wheelFR.transform).up * (float)this.wheelFR.suspensionDistance;
+			wheelposition = this.wheelFR.transform.position - this.wheelFR.transform.up * this.wheelFR.suspensionDistance;
 		}
-		((Transform) this.wheelFRTrans).position = (Vector3)vector3;
-		if (UnityEngine.Physics.Raycast((Vector3)((Transform) this.wheelRL.transform).position, (Vector3)(-((Transform) this.wheelRL.transform).up), out info, (float)((float)((float)this.wheelRL.radius + this.wheelRL.suspensionDistance))))
+		this.wheelFRTrans.position = wheelposition;
+		if (Physics.Raycast(this.wheelRL.transform.position, -this.wheelRL.transform.up, out info, this.wheelRL.radius + this.wheelRL.suspensionDistance))
 		{
-			vector3 = info.point + (Vector3)((Transform) this.wheelRL.transform).up * (float)this.wheelRL.radius;
+			wheelposition = info.point + this.wheelRL.transform.up * this.wheelRL.radius;
 		}
 		else
 		{
-			vector3 = (Vector3)((Transform) this.wheelRL.transform).position - (Vector3)((Transform) this.wheelRL.transform).up * (float)this.wheelRL.suspensionDistance;
+			wheelposition = this.wheelRL.transform.position - this.wheelRL.transform.up * this.wheelRL.suspensionDistance;
 		}
-		((Transform) this.wheelRLTrans).position = (Vector3)vector3;
-		if (UnityEngine.Physics.Raycast((Vector3)((Transform) this.wheelRR.transform).position, (Vector3)(-((Transform) this.wheelRR.transform).up), out info, (float)((float)((float)this.wheelRR.radius + this.wheelRR.suspensionDistance))))
+		this.wheelRLTrans.position = wheelposition;
+		if (Physics.Raycast(this.wheelRR.transform.position, -this.wheelRR.transform.up, out info, this.wheelRR.radius + this.wheelRR.suspensionDistance))
 		{
-			vector3 = info.point + (Vector3)((Transform) this.wheelRR.transform).up * (float)this.wheelRR.radius;
+			wheelposition = info.point + this.wheelRR.transform.up * this.wheelRR.radius;
 		}
 		else
 		{
-			vector3 = (Vector3)((Transform) this.wheelRR.transform).position - (Vector3)((Transform) this.wheelRR.transform).up * (float)this.wheelRR.suspensionDistance;
+			wheelposition = this.wheelRR.transform.position - this.wheelRR.transform.up * this.wheelRR.suspensionDistance;
 		}
-		((Transform) this.wheelRRTrans).position = (Vector3)vector3;
-		return;
+		this.wheelRRTrans.position = wheelposition;
 	}
 	public virtual void HandBrake()
 	{
@@ -196,7 +188,7 @@ public class car : MonoBehaviour
 		}
 		if (this.braked)
 		{
-			if (!(this.currentSpeed <= 1))
+			if (this.currentSpeed > 1)
 			{
 				this.wheelFR.brakeTorque = this.maxBrakeTorque;
 				this.wheelFL.brakeTorque = this.maxBrakeTorque;
@@ -204,7 +196,7 @@ public class car : MonoBehaviour
 				this.wheelRL.motorTorque = 0f;
 				this.SetRearSlip(this.slipForwardFriction, this.slipSidewayFriction);
 			}
-			else if (!(this.currentSpeed >= 0))
+			else if (this.currentSpeed < 0)
 			{
 				this.wheelRR.brakeTorque = this.maxBrakeTorque;
 				this.wheelRL.brakeTorque = this.maxBrakeTorque;
@@ -216,7 +208,7 @@ public class car : MonoBehaviour
 			{
 				this.SetRearSlip(1f, 1f);
 			}
-			if (!(this.currentSpeed >= 1) && !(this.currentSpeed <= -1))
+			if (this.currentSpeed < 1 && this.currentSpeed > -1)
 			{
 				this.backLightObject.renderer.material = this.idleLightMaterial;
 			}
@@ -231,11 +223,10 @@ public class car : MonoBehaviour
 			this.wheelFL.brakeTorque = 0f;
 			this.SetRearSlip(this.myForwardFriction, this.mySidewayFriction);
 		}
-		return;
 	}
 	public virtual void ReverseSlip()
 	{
-		if (!(this.currentSpeed >= 0))
+		if (this.currentSpeed < 0)
 		{
 			this.SetFrontSlip(this.slipForwardFriction, this.slipSidewayFriction);
 		}
@@ -243,7 +234,6 @@ public class car : MonoBehaviour
 		{
 			this.SetFrontSlip(this.myForwardFriction, this.mySidewayFriction);
 		}
-		return;
 	}
 	public virtual void SetRearSlip(float currentForwardFriction, float currentSidewayFriction)
 	{
@@ -259,7 +249,6 @@ public class car : MonoBehaviour
 		WheelFrictionCurve leftSideways = this.wheelRL.sidewaysFriction;
 		leftSideways.stiffness = currentSidewayFriction;
 		this.wheelRL.sidewaysFriction = leftSideways;
-		return;
 	}
 	public virtual void SetFrontSlip(float currentForwardFriction, float currentSidewayFriction)
 	{
@@ -275,53 +264,48 @@ public class car : MonoBehaviour
 		WheelFrictionCurve leftSideways = this.wheelFL.sidewaysFriction;
 		leftSideways.stiffness = currentSidewayFriction;
 		this.wheelFL.sidewaysFriction = leftSideways;
-		return;
 	}
 	public virtual void EngineSound()
 	{
-		int num = 0;
-		while (num < this.gearRatio.Length - 1)
+		int gear = 0;
+		while (gear < this.gearRatio.Length - 1)
 		{
-			if (!(this.gearRatio[num] <= this.currentSpeed))
+			if (this.gearRatio[gear] > this.currentSpeed)
 			{
 				break;
 			}
 			else
 			{
-				num++;
+				gear++;
 			}
 		}
-		float num2 = 0;
-		float num3 = 0;
-		if (num == 0)
+		float gearMinValue = 0;
+		float gearMaxValue = 0;
+		if (gear == 0)
 		{
-			num2 = 0f;
+			gearMinValue = 0f;
 		}
 		else
 		{
-			num2 = (float)this.gearRatio[num - 1];
+			gearMinValue = this.gearRatio[gear - 1];
 		}
-		num3 = (float)this.gearRatio[num];
-		float num5 = (float)((float)(((float)this.currentSpeed - num2) / (num3 - num2) + 1));
-		((AudioSource) base.audio).pitch = (float)num5;
-		return;
+		gearMaxValue = this.gearRatio[gear];
+		audio.pitch = (this.currentSpeed - gearMinValue) / (gearMaxValue - gearMinValue) + 1;
 	}
 	public virtual void OnGUI()
 	{
-		float num2;
-		GUI.DrawTexture((Rect)new Rect((float)((float)((double)Screen.width - 300.0)), (float)((float)((double)Screen.height - 150.0)), (float)300f, (float)150f), (Texture)this.speedOMeterDial);
-		float t = (float)((float)this.currentSpeed / (float)this.topSpeed);
-		num2 = (float)default(float);
-		if (!(this.currentSpeed < 0))
+		GUI.DrawTexture(new Rect(Screen.width - 300f, Screen.height - 150f, 300f, 150f), this.speedOMeterDial);
+		float t = this.currentSpeed / this.topSpeed;
+		float pointerAngle;
+		if (this.currentSpeed >= 0)
 		{
-			num2 = (float)Mathf.Lerp((float)0f, (float)180f, (float)t);
+			pointerAngle = Mathf.Lerp(0f, 180f, t);
 		}
 		else
 		{
-			num2 = (float)Mathf.Lerp((float)0f, (float)180f, (float)((float)(-t)));
+			pointerAngle = Mathf.Lerp(0f, 180f, -t);
 		}
-		GUIUtility.RotateAroundPivot((float)num2, (Vector2)new Vector2((float)((float)((double)Screen.width - 150.0)), (float)((float)Screen.height)));
-		GUI.DrawTexture((Rect)new Rect((float)((float)((double)Screen.width - 300.0)), (float)((float)((double)Screen.height - 150.0)), (float)300f, (float)300f), (Texture)this.speedOMeterPointer);
-		return;
+		GUIUtility.RotateAroundPivot(pointerAngle, new Vector2(Screen.width - 150f, Screen.height));
+		GUI.DrawTexture(new Rect(Screen.width - 300f, Screen.height - 150f, 300f, 300f), this.speedOMeterPointer);
 	}
 }
