@@ -12,10 +12,9 @@ public class UFO : MonoBehaviour
 	
 	public virtual void  Update (){
 		transform.Rotate(0, orbitSpeed * Time.deltaTime, 0);
-		float ya;
-		Vector3 tmpya = myTransform.position;
-		tmpya.y = ya = myTransform.position.y + felfele*Time.deltaTime;
-		myTransform.position = tmpya;
+		Vector3 position = myTransform.position;
+		position.y = myTransform.position.y + felfele*Time.deltaTime;
+		myTransform.position = position;
 		timertol++;
 		if (timertol>timeot)
 		DestroyObject(eltuntetendo);			

@@ -17,9 +17,8 @@ public class blood : MonoBehaviour
 
 	if(mehet == true) {
 	transform.localScale = transform.localScale +  new Vector3(0.1f,0.1f,0.1f) * Time.deltaTime;
-		float a; 
 		Color tmp = renderer.material.color;
-		tmp.a = a = renderer.material.color.a-0.08f*Time.deltaTime;
+		tmp.a = renderer.material.color.a-0.08f*Time.deltaTime;
 		renderer.material.color = tmp;
 		}
 	}

@@ -30,12 +30,10 @@ public class breakable_box : MonoBehaviour
     if (other.gameObject.CompareTag ("explosion")) {
 			hitcounter--;
 			if(!onfire){
-				Transform tmp;
-				tmp = (Transform) Instantiate(cratefire,transform.position, Quaternion.identity);
+				Transform tmp = (Transform) Instantiate(cratefire,transform.position, Quaternion.identity);
 				tmp.parent = transform;
-				float f; 
 				Vector3 tmpVector31 = tmp.transform.localPosition; 
-				tmpVector31.y = f = tmp.transform.localPosition.y + 0.5f; 
+				tmpVector31.y = tmp.transform.localPosition.y + 0.5f; 
 				tmp.transform.localPosition = tmpVector31;
 				onfire = true;
 			}

@@ -27,12 +27,12 @@ public class kecske : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (!((bool) target))
+		if (!target)
 		{
 			target = GameObject.FindWithTag("Player").transform;
 		}
 		float distance = (target.position - myTransform.position).magnitude;
-		if (!(distance >= Threshold))
+		if (distance < Threshold)
 		{
 			chasing = true;
 		}
@@ -42,7 +42,7 @@ public class kecske : MonoBehaviour
 			myTransform.position += myTransform.forward * moveSpeed * Time.deltaTime;
 			((Animation) kecskek.GetComponent<Animation>()).enabled = true;
 		}
-		if (!(distance <= Threshold))
+		if (distance > Threshold)
 		{
 			chasing = false;
 			((Animation) kecskek.GetComponent<Animation>()).enabled = false;

@@ -22,61 +22,61 @@ public class lavafroccsswitch : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (!((bool) targetedplayer))
+		if (!targetedplayer)
 		{
 			targetedplayer = GameObject.FindWithTag("Player").transform;
 		}
 		distance = (targetedplayer.position - thisTransform.position).magnitude;
-		if (!(distance >= hatar))
+		if (distance < hatar)
 		{
-			if ((bool) targy1)
+			if (targy1)
 			{
 				targy1.SetActive(true);
 			}
-			if ((bool) targy2)
+			if (targy2)
 			{
 				targy2.SetActive(true);
 			}
-			if ((bool) targy3)
+			if (targy3)
 			{
 				targy3.SetActive(true);
 			}
-			if ((bool) targy4)
+			if (targy4)
 			{
 				targy4.SetActive(true);
 			}
-			if ((bool) targy5)
+			if (targy5)
 			{
 				targy5.SetActive(true);
 			}
-			if ((bool) targy6)
+			if (targy6)
 			{
 				targy6.SetActive(true);
 			}
 		}
-		if (!(distance <= hatar))
+		if (distance > hatar)
 		{
-			if ((bool) targy1)
+			if (targy1)
 			{
 				targy1.SetActive(false);
 			}
-			if ((bool) targy2)
+			if (targy2)
 			{
 				targy2.SetActive(false);
 			}
-			if ((bool) targy3)
+			if (targy3)
 			{
 				targy3.SetActive(false);
 			}
-			if ((bool) targy4)
+			if (targy4)
 			{
 				targy4.SetActive(false);
 			}
-			if ((bool) targy5)
+			if (targy5)
 			{
 				targy5.SetActive(false);
 			}
-			if ((bool) targy6)
+			if (targy6)
 			{
 				targy6.SetActive(false);
 			}

@@ -36,19 +36,19 @@ public class lavinalavatrigger : MonoBehaviour
 			if (johetalavina)
 			{
 				veletlen1 = UnityEngine.Random.Range(0f, 15f);
-				if (!(veletlen1 >= 1f))
+				if (veletlen1 < 1f)
 				{
-					Transform darab = (Transform) UnityEngine.Object.Instantiate(lavina1, lavinaposition1.position, lavinaposition1.rotation);
+					UnityEngine.Object.Instantiate(lavina1, lavinaposition1.position, lavinaposition1.rotation);
 				}
 				veletlen2 = UnityEngine.Random.Range(0f, 15f);
-				if (!(veletlen2 >= 1f))
+				if (veletlen2 < 1f)
 				{
-					Transform darab2 = (Transform) UnityEngine.Object.Instantiate(lavina2, lavinaposition2.position, lavinaposition2.rotation);
+					UnityEngine.Object.Instantiate(lavina2, lavinaposition2.position, lavinaposition2.rotation);
 				}
 				veletlen3 = UnityEngine.Random.Range(0f, 15f);
-				if (!(veletlen3 >= 1f))
+				if (veletlen3 < 1f)
 				{
-					Transform darab3 = (Transform) UnityEngine.Object.Instantiate(lavina3, lavinaposition3.position, lavinaposition3.rotation);
+					UnityEngine.Object.Instantiate(lavina3, lavinaposition3.position, lavinaposition3.rotation);
 				}
 				triggercounter = 0;
 				johetalavina = false;

@@ -32,11 +32,11 @@ public class lavinasnowinstantiatetrigger : MonoBehaviour
 			if (johetalavina)
 			{
 				veletlen = UnityEngine.Random.Range(1f, 3f);
-				if (!(veletlen >= 2f))
+				if (veletlen < 2f)
 				{
 					Transform ice = (Transform) UnityEngine.Object.Instantiate(lavina, lavinaposition1.position, lavinaposition1.rotation);
 					ice.transform.localScale = ice.transform.localScale * 1.5f;
-					Transform ice2 = (Transform) UnityEngine.Object.Instantiate(lavina, lavinaposition2.position, lavinaposition2.rotation);
+					UnityEngine.Object.Instantiate(lavina, lavinaposition2.position, lavinaposition2.rotation);
 					Transform ice3 = (Transform) UnityEngine.Object.Instantiate(lavina, lavinaposition3.position, lavinaposition3.rotation);
 					ice3.transform.localScale = ice3.transform.localScale * veletlen;
 				}

@@ -32,7 +32,7 @@ public class lavinasnowtorlasztrigger : MonoBehaviour
 			if (johetalavina)
 			{
 				veletlen = UnityEngine.Random.Range(1f, 3f);
-				if (!(veletlen >= 2f))
+				if (veletlen < 2f)
 				{
 					Transform iceomlas = (Transform) UnityEngine.Object.Instantiate(omlas1, lavinaposition1.position, lavinaposition1.rotation);
 					Transform iceomlas2 = (Transform) UnityEngine.Object.Instantiate(omlas2, lavinaposition2.position, lavinaposition2.rotation);

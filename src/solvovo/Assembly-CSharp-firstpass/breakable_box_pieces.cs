@@ -17,28 +17,26 @@ public class breakable_box_pieces : MonoBehaviour
 	}
 	public virtual void Awake()
 	{
-		base.Invoke("DestroyNow", (float)this.timeOut);
-		if (!(PlayerPrefs.GetInt("sfx") >= 0.5f))
+		Invoke("DestroyNow", this.timeOut);
+		if (PlayerPrefs.GetInt("sfx") < 0.5f)
 		{
-			((AudioSource) base.audio).enabled = false;
+			audio.enabled = false;
 		}
-		return;
 	}
 	public virtual void DestroyNow()
 	{
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal1.transform.position, this.oldal1.transform.rotation);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal2.transform.position, this.oldal2.transform.rotation);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal3.transform.position, this.oldal3.transform.rotation);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal4.transform.position, this.oldal4.transform.rotation);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal5.transform.position, this.oldal5.transform.rotation);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedbox, this.oldal6.transform.position, this.oldal6.transform.rotation);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal1);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal2);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal3);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal4);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal5);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.oldal6);
-		UnityEngine.Object.DestroyObject((UnityEngine.Object) base.gameObject);
-		return;
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal1.transform.position, this.oldal1.transform.rotation);
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal2.transform.position, this.oldal2.transform.rotation);
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal3.transform.position, this.oldal3.transform.rotation);
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal4.transform.position, this.oldal4.transform.rotation);
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal5.transform.position, this.oldal5.transform.rotation);
+		UnityEngine.Object.Instantiate(this.breakedbox, this.oldal6.transform.position, this.oldal6.transform.rotation);
+		UnityEngine.Object.DestroyObject(this.oldal1);
+		UnityEngine.Object.DestroyObject(this.oldal2);
+		UnityEngine.Object.DestroyObject(this.oldal3);
+		UnityEngine.Object.DestroyObject(this.oldal4);
+		UnityEngine.Object.DestroyObject(this.oldal5);
+		UnityEngine.Object.DestroyObject(this.oldal6);
+		UnityEngine.Object.DestroyObject(gameObject);
 	}
 }

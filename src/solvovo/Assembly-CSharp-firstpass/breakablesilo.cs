@@ -6,11 +6,10 @@ public class breakablesilo : MonoBehaviour
 	public Transform breakedhouse;
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((GameObject) other.gameObject).CompareTag("explosion"))
+		if (other.gameObject.CompareTag("explosion"))
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)this.breakedhouse, base.transform.position, base.transform.rotation);
-			UnityEngine.Object.DestroyObject((UnityEngine.Object) base.gameObject);
+			UnityEngine.Object.Instantiate(this.breakedhouse, transform.position, transform.rotation);
+			UnityEngine.Object.DestroyObject(gameObject);
 		}
-		return;
 	}
 }

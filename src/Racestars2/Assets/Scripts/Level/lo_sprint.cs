@@ -20,9 +20,9 @@ public class lo_sprint : MonoBehaviour
 	public lo_sprint()
 	{
 		moveSpeed = 3;
-		Threshold = (float)1.5;
+		Threshold = 1.5f;
 		meghal = 200;
-		tavoli = (float)70;
+		tavoli = 70;
 		LODnear = true;
 		LODfar = true;
 	}
@@ -31,34 +31,28 @@ public class lo_sprint : MonoBehaviour
 	{
 		if (target)
 		{
-			float magnitude;
-			magnitude = (target.position - myTransform.position).magnitude;
-			if ((!(magnitude >= tavoli)) && LODnear)
+			float magnitude = (target.position - myTransform.position).magnitude;
+			if (magnitude < tavoli && LODnear)
 			{
 				alaptest.SetActive(true);
 				LODnear = false;
 				LODfar = true;
 			}
-			if ((!(magnitude <= tavoli)) && LODfar)
+			if (magnitude > tavoli && LODfar)
 			{
 				alaptest.SetActive(false);
 				LODfar = false;
 				LODnear = true;
 			}
-			if (!(magnitude >= Threshold))
+			if (magnitude < Threshold)
 			{
 				chasing = true;
 			}
 			if (chasing)
 			{
-				float num;
-				num = (float)myTransform.position.z - this.moveSpeed * Time.deltaTime;
-				Vector3 position;
-				position = myTransform.position;
-				float z2;
-				position.z = z2 = num;
-				Vector3 vector;
-				myTransform.position = vector = position;
+				Vector3 position = myTransform.position;
+				position.z = myTransform.position.z - this.moveSpeed * Time.deltaTime;
+				myTransform.position = position;
 				((Animation)lo.GetComponent(typeof(Animation))).enabled = true;
 				szamlalo++;
 				if (szamlalo > meghal)
@@ -66,7 +60,7 @@ public class lo_sprint : MonoBehaviour
 					Destroy(lo);
 				}
 			}
-			if (!(magnitude <= Threshold))
+			if (magnitude > Threshold)
 			{
 				chasing = false;
 				((Animation)lo.GetComponent(typeof(Animation))).enabled = false;
@@ -84,7 +78,7 @@ public class lo_sprint : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		if (((collision.gameObject.CompareTag("Player") || collision.gameObject.CompareTag("ellenfel1")) || collision.gameObject.CompareTag("ellenfel2")) || collision.gameObject.CompareTag("ellenfel3") || collision.gameObject.CompareTag("ellenfel4") || collision.gameObject.CompareTag("ellenfel5") || collision.gameObject.CompareTag("ellenfel6") || collision.gameObject.CompareTag("ellenfel7") || collision.gameObject.CompareTag("ellenfel8") || collision.gameObject.CompareTag("ellenfel9") || collision.gameObject.CompareTag("explosion") || collision.gameObject.CompareTag("shield") || collision.gameObject.CompareTag("hatraltato"))
+		if (collision.gameObject.CompareTag("Player") || collision.gameObject.CompareTag("ellenfel1") || collision.gameObject.CompareTag("ellenfel2") || collision.gameObject.CompareTag("ellenfel3") || collision.gameObject.CompareTag("ellenfel4") || collision.gameObject.CompareTag("ellenfel5") || collision.gameObject.CompareTag("ellenfel6") || collision.gameObject.CompareTag("ellenfel7") || collision.gameObject.CompareTag("ellenfel8") || collision.gameObject.CompareTag("ellenfel9") || collision.gameObject.CompareTag("explosion") || collision.gameObject.CompareTag("shield") || collision.gameObject.CompareTag("hatraltato"))
 		{
 			((Animation)lo.GetComponent(typeof(Animation))).enabled = false;
 			((lo_sprint)lo.GetComponent(typeof(lo_sprint))).enabled = false;
@@ -93,7 +87,7 @@ public class lo_sprint : MonoBehaviour
 			{
 				audio.Play();
 			}
-			Destroy((UnityEngine.Object)this);
+			Destroy(this);
 		}
 	}
 }

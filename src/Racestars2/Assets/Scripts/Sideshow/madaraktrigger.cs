@@ -20,13 +20,12 @@ public class madaraktrigger : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if ((((((other.gameObject.CompareTag("Player") || other.gameObject.CompareTag("ellenfel1")) || other.gameObject.CompareTag("ellenfel2")) || other.gameObject.CompareTag("ellenfel3")) || other.gameObject.CompareTag("ellenfel4")) || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") || other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15") || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18")) && this.johetamadar)
+		if ((other.gameObject.CompareTag("Player") || other.gameObject.CompareTag("ellenfel1") || other.gameObject.CompareTag("ellenfel2") || other.gameObject.CompareTag("ellenfel3") || other.gameObject.CompareTag("ellenfel4") || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") || other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15") || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18")) && this.johetamadar)
 		{
-			veletlen1 = UnityEngine.Random.Range((float)0, (float)15);
-			if (!(veletlen1 >= (float)1))
+			veletlen1 = UnityEngine.Random.Range(0f, 15f);
+			if (veletlen1 < 1)
 			{
-				Transform transform;
-				transform = (Transform)UnityEngine.Object.Instantiate(madarak, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(madarak, transform.position, transform.rotation);
 			}
 			triggercounter = 0;
 			johetamadar = false;
