@@ -14,26 +14,26 @@ public class gui_gumi : MonoBehaviour {
 		szelesseg = Screen.width;
 		magassag = Screen.height;
 		
-	int a = magassag/2;
+	int insetwidth = magassag/2;
 		
 		Rect inset = guiTexture.pixelInset;
-		inset.width = a;
+		inset.width = insetwidth;
 		guiTexture.pixelInset = inset;
 		
-	int b = magassag/2;
+	int insetheight = magassag/2;
 		inset = guiTexture.pixelInset;
-		inset.height = b;
+		inset.height = insetheight;
 		guiTexture.pixelInset = inset;
 		
-	int d = -(magassag/8);
+	int insetx = -(magassag/8);
 		
 		inset = guiTexture.pixelInset;
-		inset.x = d;
+		inset.x = insetx;
 		guiTexture.pixelInset = inset;
 		
-	int e = -(magassag/4);
+	int insety = -(magassag/4);
 		inset = guiTexture.pixelInset;
-		inset.y = e;
+		inset.y = insety;
 		guiTexture.pixelInset = inset;
 		
 	}

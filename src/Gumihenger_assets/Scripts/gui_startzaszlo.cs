@@ -13,28 +13,28 @@ public class gui_startzaszlo : MonoBehaviour {
 		
 		szelesseg = Screen.width;
 		magassag = Screen.height;
-		float mx = 1/(100/szazalek);
+		float arany = 1/(100/szazalek);
 		
-	float ax = szelesseg*mx*2;
+	float insetwidth = szelesseg*arany*2;
 		
 		Rect inset = guiTexture.pixelInset;
-		inset.width = ax;
+		inset.width = insetwidth;
 		guiTexture.pixelInset = inset;
 		
-	float h = szelesseg*mx;
+	float insetheight = szelesseg*arany;
 		inset = guiTexture.pixelInset;
-		inset.height = h;
+		inset.height = insetheight;
 		guiTexture.pixelInset = inset;
 			
 		// poziciok a bal alsoarbol
-		int ay = szelesseg - szelesseg/4;
+		int insetx = szelesseg - szelesseg/4;
 		inset = guiTexture.pixelInset;
-		inset.x = ay;
+		inset.x = insetx;
 		guiTexture.pixelInset = inset;
 		
-		int m = 0;
+		int insety = 0;
 		inset = guiTexture.pixelInset;
-		inset.y = m;
+		inset.y = insety;
 		guiTexture.pixelInset = inset;
 		// utantomoter magatol
 		magam.GetComponent<gui_startzaszlo>().enabled = false;

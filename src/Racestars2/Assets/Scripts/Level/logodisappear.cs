@@ -14,20 +14,15 @@ public class logodisappear : MonoBehaviour
 
 	public logodisappear()
 	{
-		speed = (float)10;
+		speed = 10;
 	}
 
 	public virtual void Start()
 	{
 		renderer.material.shader = Shader.Find("Mobile/Transparent/Vertex Color");
-		int num;
-		num = 0;
-		Color color;
-		color = renderer.material.color;
-		float a;
-		color.a = a = num;
-		Color color2;
-		renderer.material.color = color2 = color;
+		Color color = renderer.material.color;
+		color.a = 0;
+		renderer.material.color = color;
 	}
 
 	public virtual void Awake()
@@ -38,33 +33,23 @@ public class logodisappear : MonoBehaviour
 	public virtual void Update()
 	{
 		ido += Time.deltaTime;
-		if (!(ido <= starttime) && ido <= midtime)
+		if (ido > starttime && ido <= midtime)
 		{
 			this.thisTransform.position = this.thisTransform.position + this.thisTransform.up * this.speed * Time.deltaTime;
-			float a;
-			a = renderer.material.color.a + 1 * Time.deltaTime;
-			Color color;
-			color = renderer.material.color;
-			float a2;
-			color.a = a2 = a;
-			Color color2;
-			renderer.material.color = color2 = color;
+			Color color = renderer.material.color;
+			color.a += Time.deltaTime;
+			renderer.material.color = color;
 		}
-		if (!(ido <= midtime))
+		if (ido > midtime)
 		{
 			this.thisTransform.position = this.thisTransform.position + this.thisTransform.up * this.speed * Time.deltaTime;
-			float a3;
-			a3 = renderer.material.color.a - 1 * Time.deltaTime;
-			Color color3;
-			color3 = renderer.material.color;
-			float a4;
-			color3.a = a4 = a3;
-			Color color4;
-			renderer.material.color = color4 = color3;
+			Color color = renderer.material.color;
+			color.a -= Time.deltaTime;
+			renderer.material.color = color;
 		}
-		if (!(ido <= endtime))
+		if (ido > endtime)
 		{
-			Destroy((UnityEngine.Object)this.magam);
+			Destroy(this.magam);
 		}
 	}
 }

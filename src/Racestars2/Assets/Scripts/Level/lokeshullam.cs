@@ -13,13 +13,13 @@ public class lokeshullam : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(base.transform.localScale.x >= this.hatokor))
+		if (transform.localScale.x < this.hatokor)
 		{
-			base.transform.localScale = base.transform.localScale + new Vector3((float)1.5, (float)1.5, (float)1.5);
+			transform.localScale = transform.localScale + new Vector3(1.5f, 1.5f, 1.5f);
 		}
 		else
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 }
