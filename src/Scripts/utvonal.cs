@@ -15,7 +15,7 @@ public class utvonal : MonoBehaviour
  if(hova2) elagazas = true;
 	}
 	public virtual void  OnTriggerEnter ( Collider other  ){
-veletlen = new Vector3((int)Random.Range(-1, 2),(int)0,(int)0);
+veletlen = new Vector3(Random.Range(-1, 2),0,0);
 	int esely; 
 	if(elagazas) esely = Random.Range(0, 10); else esely = 10;
 		if(other.gameObject.CompareTag("auto")){
