@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -69,9 +68,9 @@ public class extra_lightning : MonoBehaviour
 		}
 		if (other.gameObject.CompareTag("ellenfel1") || other.gameObject.CompareTag("ellenfel2") || other.gameObject.CompareTag("ellenfel3") || other.gameObject.CompareTag("ellenfel4") || other.gameObject.CompareTag("ellenfel5") || other.gameObject.CompareTag("ellenfel6") || other.gameObject.CompareTag("ellenfel7") || other.gameObject.CompareTag("ellenfel8") || other.gameObject.CompareTag("ellenfel9") || other.gameObject.CompareTag("ellenfel10") || other.gameObject.CompareTag("ellenfel11") || other.gameObject.CompareTag("ellenfel12") || other.gameObject.CompareTag("ellenfel13") || other.gameObject.CompareTag("ellenfel14") || other.gameObject.CompareTag("ellenfel15") || other.gameObject.CompareTag("ellenfel16") || other.gameObject.CompareTag("ellenfel17") || other.gameObject.CompareTag("ellenfel18"))
 		{
-			kit = RuntimeServices.op_Addition("ellenfel", UnityEngine.Random.Range(1, maxenemies + 1));
+			kit = "ellenfel" + UnityEngine.Random.Range(1, maxenemies + 1);
 			hova = GameObject.FindWithTag(kit)?.transform;
-			if ((bool)GameObject.FindWithTag(kit))
+			if (GameObject.FindWithTag(kit))
 			{
 				((enemi_traktors)GameObject.FindWithTag(kit).GetComponent(typeof(enemi_traktors))).health = ((enemi_traktors)GameObject.FindWithTag(kit).GetComponent(typeof(enemi_traktors))).health - 20f;
 			}

@@ -16,39 +16,39 @@ public class extra_unlockvehicle : MonoBehaviour {
 
 		
 		difficulty = PlayerPrefs.GetInt("raceunlocked");
-		if((difficulty == (16f))) maxeztazautot = 9;
-		if((difficulty == (15f))) maxeztazautot = 8;
-		if((difficulty == (14f))) maxeztazautot = 8;
-		if((difficulty == (13f))) maxeztazautot = 7;
-		if((difficulty == (12f))) maxeztazautot = 7;
-		if((difficulty == (11f))) maxeztazautot = 6;
-		if((difficulty == (10f))) maxeztazautot = 6;
-		if((difficulty == (9f))) maxeztazautot = 5;
-		if((difficulty == (8f))) maxeztazautot = 5;
-		if((difficulty == (7f))) maxeztazautot = 4;
-		if((difficulty == (6f))) maxeztazautot = 4;
-		if((difficulty == (5f))) maxeztazautot = 3;
-		if((difficulty == (4f))) maxeztazautot = 3;
-		if((difficulty == (3f))) maxeztazautot = 2;
-		if((difficulty == (2f))) maxeztazautot = 1;
-		if((difficulty == (1f))) maxeztazautot = 0;
+		if(difficulty == 16) maxeztazautot = 9;
+		if(difficulty == 15) maxeztazautot = 8;
+		if(difficulty == 14) maxeztazautot = 8;
+		if(difficulty == 13) maxeztazautot = 7;
+		if(difficulty == 12) maxeztazautot = 7;
+		if(difficulty == 11) maxeztazautot = 6;
+		if(difficulty == 10) maxeztazautot = 6;
+		if(difficulty == 9) maxeztazautot = 5;
+		if(difficulty == 8) maxeztazautot = 5;
+		if(difficulty == 7) maxeztazautot = 4;
+		if(difficulty == 6) maxeztazautot = 4;
+		if(difficulty == 5) maxeztazautot = 3;
+		if(difficulty == 4) maxeztazautot = 3;
+		if(difficulty == 3) maxeztazautot = 2;
+		if(difficulty == 2) maxeztazautot = 1;
+		if(difficulty == 1) maxeztazautot = 0;
 	}
 
 	public  void Update (){
 
 		
-		transform.Rotate(((float)(0)), (rotateSpeed*Time.deltaTime), ((float)(0)));
+		transform.Rotate(0, rotateSpeed*Time.deltaTime, 0);
 		idozito -= Time.deltaTime;
-		if((idozitett == true))
+		if(idozitett)
 		{
-			if(!(1<=idozito))
+			if(idozito < 1)
 			{
-				transform.localScale = (transform.localScale - ((new Vector3(1.1f, 1.1f, 1.1f)*Time.deltaTime)));
+				transform.localScale = transform.localScale - new Vector3(1.1f, 1.1f, 1.1f)*Time.deltaTime;
 			}
 		}
-		if((idozitett == true))
+		if(idozitett)
 		{
-			if(!(0.001f<=idozito))
+			if(idozito < 0.001f)
 			{
 				Object.Destroy(gameObject);
 			}
@@ -68,7 +68,7 @@ public class extra_unlockvehicle : MonoBehaviour {
 	public   IEnumerator  DisplayAd (){
 
 		
-		yield return new WaitForSeconds(((float)(6)));
+		yield return new WaitForSeconds(6);
 		if(GameObject.Find("AD_Manager"))
 		{
 			GameObject.Find("AD_Manager").GetComponent("AD_Manager").SendMessage("ShowAdmob");
@@ -83,26 +83,26 @@ public class extra_unlockvehicle : MonoBehaviour {
 
 		
 		StartCoroutine_Auto(DisplayAd());
-		if((PlayerPrefs.GetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked")) == 1))
+		if(PlayerPrefs.GetInt("vehicle"+maxeztazautot+"unlocked") == 1)
 		{
 			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).szoveg.text = "Try Again Later!";
 			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).refreshunlockstart = true;
 			(GameObject.Find("powerupbutton").GetComponent(typeof(powerupbutton))as powerupbutton).refresh = true;
-			yield return new WaitForSeconds(((float)(10)));
+			yield return new WaitForSeconds(10);
 			Object.DestroyObject(gameObject);
 		}
-		if((PlayerPrefs.GetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked")) == 0))
+		if(PlayerPrefs.GetInt("vehicle"+maxeztazautot+"unlocked") == 0)
 		{
-			PlayerPrefs.SetInt((((("vehicle"+maxeztazautot)) as string)+"unlocked"), 1);
+			PlayerPrefs.SetInt("vehicle"+maxeztazautot+"unlocked", 1);
 			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).szoveg.text = "New Vehicle Unlocked!";
 			PlayerPrefs.SetInt("unlockedvehiclesnumber", (PlayerPrefs.GetInt("unlockedvehiclesnumber")+1));
 			(GameObject.Find("GUImessage").GetComponent(typeof(message))as message).refreshunlockstart = true;
 			(GameObject.Find("powerupbutton").GetComponent(typeof(powerupbutton))as powerupbutton).refresh = true;
 			if(GameObject.Find("TR_Manager"))
 			{
-				GameObject.Find("TR_Manager").GetComponent("TR_Manager").SendMessage("TractorUnlocked", (("vehicle"+maxeztazautot)));
+				GameObject.Find("TR_Manager").GetComponent("TR_Manager").SendMessage("TractorUnlocked", "vehicle"+maxeztazautot);
 			}
-			yield return new WaitForSeconds(((float)(10)));
+			yield return new WaitForSeconds(10);
 			Object.DestroyObject(gameObject);
 		}
 	}

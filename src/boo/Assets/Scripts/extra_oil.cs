@@ -31,10 +31,7 @@ public class extra_oil : MonoBehaviour
 			}
 			if (idozito < 0.001f)
 			{
-
-				{
-					UnityEngine.Object.Destroy(gameObject);
-				}
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 	}

@@ -53,10 +53,7 @@ public class extra_poison : MonoBehaviour
 			}
 			if (idozito < 0.001f)
 			{
-
-				{
-					UnityEngine.Object.Destroy(gameObject);
-				}
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 	}

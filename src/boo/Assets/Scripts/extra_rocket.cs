@@ -32,10 +32,7 @@ public class extra_rocket : MonoBehaviour
 			}
 			if (idozito < 0.001f)
 			{
-
-				{
-					UnityEngine.Object.Destroy(gameObject);
-				}
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 	}
