@@ -1,7 +1,6 @@
 #pragma warning disable 168
 #pragma warning disable 219
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 [System.Serializable]
 public class lavina_trigger : MonoBehaviour
