@@ -30,7 +30,7 @@ public class peopleswitchto3d : MonoBehaviour {
 	
 	public virtual void  LateUpdate ()
 	{
-		if (!(bool)jatekos)
+		if (!jatekos)
 	    jatekos = GameObject.FindWithTag ("Player").transform;
 	}
 

@@ -14,10 +14,10 @@ public class firststart : MonoBehaviour
     {
         checkfirstrunnumber = PlayerPrefs.GetInt("firstrunnumber");
 
-        if (!(0.5f <= checkfirstrunnumber))
+        if (checkfirstrunnumber < 0.5f)
             firstrun = true;
 
-        if (!(0.5f >= checkfirstrunnumber))
+        if (checkfirstrunnumber > 0.5f)
             firstrun = false;
 
         if (forcefirstrun)

@@ -23,7 +23,7 @@ public class levelseelctbuttons : MonoBehaviour
 		{
 			gameObject.guiTexture.texture = this.lakattextura;
 			Destroy((Joystick)gameObject.GetComponent(typeof(Joystick)));
-			Destroy((UnityEngine.Object)this);
+			Destroy(this);
 		}
 		if (PlayerPrefs.GetInt("raceunlocked") == this.numberofthisrace)
 		{
@@ -37,25 +37,19 @@ public class levelseelctbuttons : MonoBehaviour
 			{
 				Destroy(GameObject.Find("highlight"));
 			}
-			GameObject gameObject;
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(this.highlight, base.transform.position, base.transform.rotation);
-			gameObject.name = "highlight";
-			gameObject.guiTexture.pixelInset = base.guiTexture.pixelInset;
-			int num;
-			num = 10;
-			Vector3 position;
-			position = gameObject.transform.position;
-			float z;
-			position.z = z = num;
-			Vector3 vector3;
-			gameObject.transform.position = vector3 = position;
+			GameObject highlightobject = (GameObject)UnityEngine.Object.Instantiate(this.highlight, transform.position, transform.rotation);
+			highlightobject.name = "highlight";
+			highlightobject.guiTexture.pixelInset = guiTexture.pixelInset;
+			Vector3 position = highlightobject.transform.position;
+			position.z = 10;
+			highlightobject.transform.position = position;
 		}
 	}
 
 	public virtual void Update()
 	{
 		timer += Time.deltaTime;
-		if ((gomb.tapCount > 0) && (!(timer <= 0.5f)) && (PlayerPrefs.GetInt("raceselected") != numberofthisrace))
+		if ((gomb.tapCount > 0) && (timer > 0.5f) && (PlayerPrefs.GetInt("raceselected") != numberofthisrace))
 		{
 			((selectrace)levelselector.GetComponent(typeof(selectrace))).selectedrace = numberofthisrace;
 			PlayerPrefs.SetInt("raceselected", numberofthisrace);
@@ -67,18 +61,12 @@ public class levelseelctbuttons : MonoBehaviour
 			{
 				Destroy(GameObject.Find("highlight"));
 			}
-			GameObject gameObject;
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(highlight, base.transform.position, base.transform.rotation);
-			gameObject.name = "highlight";
-			gameObject.guiTexture.pixelInset = base.guiTexture.pixelInset;
-			int num;
-			num = 10;
-			Vector3 position;
-			position = gameObject.transform.position;
-			float z;
-			position.z = z = num;
-			Vector3 vector3;
-			gameObject.transform.position = vector3 = position;
+			GameObject highlightobject = (GameObject)UnityEngine.Object.Instantiate(highlight, transform.position, transform.rotation);
+			highlightobject.name = "highlight";
+			highlightobject.guiTexture.pixelInset = guiTexture.pixelInset;
+			Vector3 position = highlightobject.transform.position;
+			position.z = 10;
+			highlightobject.transform.position = position;
 			timer = 0;
 		}
 		if (this.selectthis)
@@ -91,18 +79,12 @@ public class levelseelctbuttons : MonoBehaviour
 			PlayerPrefs.SetInt("racetype", racetype);
 			if (!GameObject.Find("highlight"))
 			{
-				GameObject gameObject2;
-				gameObject2 = (GameObject)UnityEngine.Object.Instantiate(highlight, base.transform.position, base.transform.rotation);
-				gameObject2.name = "highlight";
-				gameObject2.guiTexture.pixelInset = base.guiTexture.pixelInset;
-				int num2;
-				num2 = 10;
-				Vector3 position2;
-				position2 = gameObject2.transform.position;
-				float z;
-				position2.z = z = num2;
-				Vector3 vector2;
-				gameObject2.transform.position = vector2 = position2;
+				GameObject highlightobject = (GameObject)UnityEngine.Object.Instantiate(highlight, transform.position, transform.rotation);
+				highlightobject.name = "highlight";
+				highlightobject.guiTexture.pixelInset = guiTexture.pixelInset;
+				Vector3 position = highlightobject.transform.position;
+				position.z = 10;
+				highlightobject.transform.position = position;
 			}
 			timer = 0;
 		}

@@ -8,7 +8,7 @@ public class loadingleveltexts : MonoBehaviour
 
 	public virtual void Start()
 	{
-		guiText.text = this.szoveg[UnityEngine.Random.Range(0, (int)UnityScript.Lang.Extensions.get_length(szoveg))];
-		Destroy((UnityEngine.Object)this);
+		guiText.text = this.szoveg[UnityEngine.Random.Range(0, szoveg.Length)];
+		Destroy(this);
 	}
 }

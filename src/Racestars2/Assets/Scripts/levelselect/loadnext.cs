@@ -9,7 +9,7 @@ public class loadnext : MonoBehaviour
 	public virtual void Update()
 	{
 		ido += Time.deltaTime;
-		if (!(ido <= (float)0.1f))
+		if (ido > 0.1f)
 		{
 			Application.LoadLevel("selectingscreen");
 		}
