@@ -1,6 +1,6 @@
 // Stand-in for the Unity player loop: the host (the example or a test) builds scenes and calls Engine.Frame().
 // A frame runs Start, FixedUpdate, Update, due Invokes and coroutines, LateUpdate and OnGUI, then the
-// pending Destroys and a pending Application.LoadLevel, as design.md describes.
+// pending Destroys and a pending Application.LoadLevel.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -247,7 +247,7 @@ namespace Traki.Tests
         }
 
         [Fact]
-        public void TheStormWakesOnACollision()
+        public void OnlyThePlayerRunningIntoItWakesTheStorm()
         {
             Player();
             var storm = Place<wakeup_storm>("stormtrigger");
