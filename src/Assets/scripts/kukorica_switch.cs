@@ -7,9 +7,6 @@ public class kukorica_switch : MonoBehaviour
 {
 	public GameObject magam;
 	public GameObject helyett;
-	public kukorica_switch()
-	{
-	}
 	
 	public virtual void OnTriggerEnter( Collider other )
 	{

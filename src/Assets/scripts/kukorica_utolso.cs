@@ -8,9 +8,6 @@ public class kukorica_utolso : MonoBehaviour
 	public GameObject magam;
 	public GameObject helyett;
 	public GameObject csuhe;
-	public kukorica_utolso()
-	{
-	}
 	
 	public virtual void OnTriggerEnter( Collider other )
 	{

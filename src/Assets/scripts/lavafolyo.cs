@@ -6,9 +6,6 @@ using UnityEngine;
 public class lavafolyo : MonoBehaviour
 {
 	private Texture2D texture;
-	public lavafolyo()
-	{
-	}
 	
 	public virtual void Start()
 	{

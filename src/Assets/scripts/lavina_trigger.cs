@@ -10,9 +10,6 @@ public class lavina_trigger : MonoBehaviour
 	public int veletlen;
 	public bool johetalavina;
 	public int triggercounter;
-	public lavina_trigger()
-	{
-	}
 	
 	public virtual void Update()
 	{

@@ -16,9 +16,6 @@ public class lavinalavatrigger : MonoBehaviour
 	public float veletlen3;
 	public bool johetalavina;
 	public int triggercounter;
-	public lavinalavatrigger()
-	{
-	}
 
 	public virtual void Update()
 	{

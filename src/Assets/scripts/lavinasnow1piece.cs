@@ -6,9 +6,6 @@ using UnityEngine;
 public class lavinasnow1piece : MonoBehaviour
 {
 	public Transform pieces;
-	public lavinasnow1piece()
-	{
-	}
 	
 	public virtual void OnCollisionEnter( Collision other )
 	{

@@ -12,9 +12,6 @@ public class lavinasnowinstantiatetrigger : MonoBehaviour
 	public float veletlen;
 	public bool johetalavina;
 	public int triggercounter;
-	public lavinasnowinstantiatetrigger()
-	{
-	}
 	
 	public virtual void Update()
 	{

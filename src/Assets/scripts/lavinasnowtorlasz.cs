@@ -6,9 +6,6 @@ using UnityEngine;
 public class lavinasnowtorlasz : MonoBehaviour
 {
 	public Transform pieces;
-	public lavinasnowtorlasz()
-	{
-	}
 	
 	public virtual void OnTriggerEnter( Collider other )
 	{

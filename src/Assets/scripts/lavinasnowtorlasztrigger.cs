@@ -12,9 +12,6 @@ public class lavinasnowtorlasztrigger : MonoBehaviour
 	public float veletlen;
 	public bool johetalavina;
 	public int triggercounter;
-	public lavinasnowtorlasztrigger()
-	{
-	}
 	
 	public virtual void Update()
 	{

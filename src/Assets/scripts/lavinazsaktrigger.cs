@@ -6,9 +6,6 @@ using UnityEngine;
 public class lavinazsaktrigger : MonoBehaviour
 {
 	public GameObject gat;
-	public lavinazsaktrigger()
-	{
-	}
 	
 	public virtual void OnCollisionEnter( Collision other )
 	{
